@@ -1,0 +1,66 @@
+namespace icml.actions {
+	public class TriggerTransition : global::icml.Action {
+		public TriggerTransition(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
+		}
+		
+		public TriggerTransition(string name, string target, global::haxe.ds.StringMap<object> parameters) : base(global::haxe.lang.EmptyObject.EMPTY) {
+			unchecked {
+				global::icml.actions.TriggerTransition.__hx_ctor_icml_actions_TriggerTransition(this, name, target, parameters);
+			}
+			#line 13 "src/icml/actions/TriggerTransition.hx"
+			
+			#line default
+		}
+		
+		public static void __hx_ctor_icml_actions_TriggerTransition(global::icml.actions.TriggerTransition __temp_me180, string name, string target, global::haxe.ds.StringMap<object> parameters) {
+			unchecked {
+				global::icml.Action.__hx_ctor_icml_Action(((global::icml.Action) (__temp_me180) ), name, target, parameters);
+			}
+		}
+		
+		public static new object __hx_createEmpty() {
+			#line 10 "src/icml/actions/TriggerTransition.hx"
+			return new global::icml.actions.TriggerTransition(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
+		}
+		
+		public static new object __hx_create(global::haxe.root.Array arr) {
+			return new global::icml.actions.TriggerTransition(global::haxe.lang.Runtime.toString(arr[0]), global::haxe.lang.Runtime.toString(arr[1]), ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (arr[2]) ))) ));
+		}
+		
+		public override bool execute(global::icml.Scene scene, global::runtimeModels.player.Player player) {
+			#line 16 "src/icml/actions/TriggerTransition.hx"
+			string transitionRefID = global::haxe.lang.Runtime.toString(((object) (this.parameters.@get("transitionRefID").toDynamic()) ));
+			#line 18 "src/icml/actions/TriggerTransition.hx"
+			player.fixedTransition(transitionRefID);
+			#line 19 "src/icml/actions/TriggerTransition.hx"
+			return false;
+		}
+		
+		
+		public override object __hx_getField(string field, int hash, bool throwErrors, bool isCheck, bool handleProperties) {
+			unchecked {
+				#line 8 "src/icml/actions/TriggerTransition.hx"
+				int field_hash = ((int) (hash) );
+				#line 8 "src/icml/actions/TriggerTransition.hx"
+				switch (field_hash) {
+					case 1275922997:
+					{
+						#line 8 "src/icml/actions/TriggerTransition.hx"
+						return ((object) (new global::haxe.lang.Closure(((object) (this) ), "execute", ((int) (1275922997) ))) );
+					}
+					
+					
+					default:
+					{
+						#line 8 "src/icml/actions/TriggerTransition.hx"
+						return base.__hx_getField(field, hash, throwErrors, isCheck, handleProperties);
+					}
+					
+				}
+				#line 8 "src/icml/actions/TriggerTransition.hx"
+			}
+		}
+		
+		
+	}
+}

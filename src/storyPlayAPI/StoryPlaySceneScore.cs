@@ -1,0 +1,11 @@
+namespace storyPlayAPI
+{
+	public interface StoryPlaySceneScore : haxe.lang.IHxObject
+	{
+		StoryPlayScene GetScene();
+		StoryPlaySceneScoreValue GetScoreTotal();
+		StoryPlaySceneScoreValue GetScoreLearning();
+		StoryPlaySceneScoreValue GetScoreNarrative();
+		StoryPlaySceneScoreValue GetScorePlayer();
+	}
+}

@@ -1,0 +1,8 @@
+namespace storyPlayAPI
+{
+	public interface StoryPlaySceneScoreValue : haxe.lang.IHxObject
+	{
+		string GetName();
+		double GetValue();
+	}
+}

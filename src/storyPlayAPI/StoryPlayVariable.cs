@@ -1,0 +1,12 @@
+namespace storyPlayAPI
+{
+	public interface StoryPlayVariable : haxe.lang.IHxObject
+	{
+		VariableType GetType();
+		string GetName();
+		object GetInitialValue();
+		object GetValue();
+		void SetValue(string value);
+		string toString();
+	}
+}

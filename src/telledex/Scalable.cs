@@ -1,0 +1,7 @@
+namespace telledex
+{
+	public interface Scalable : haxe.lang.IHxObject
+	{
+		void doScaling(double percentage);
+	}
+}
