@@ -70,7 +70,7 @@ namespace gui {
 				}
 				else {
 					g.set_color(global::kha._Color.Color_Impl_.White);
-					g.drawScaledImage(this.image, this.get_x(), this.get_y(), this.get_width(), this.get_height());
+					g.drawScaledImage(this.achievement.image, this.get_x(), this.get_y(), this.get_width(), this.get_height());
 				}
 				
 				if (( this.achievement.icon != null )) {

@@ -4,6 +4,9 @@ using kha;
 using observer;
 using telledex;
 using storyPlayAPI;
+using haxe.root;
+using Font = haxe.root.Font;
+using Type = haxe.root.Type;
 using Color = kha._Color.Color_Impl_;
 
 namespace gui {
@@ -22,7 +25,7 @@ namespace gui {
 		public int itemHeight;
 		public Array<object> achievements;
 
-		public AchievementOverview() : base(null) {
+		public AchievementOverview() : base((icml.prototypes.StageElementPrototype)null) {
 			achievements = new Array<object>();
 		}
 		public override void propertiesCheck() {

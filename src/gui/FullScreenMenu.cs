@@ -3,6 +3,8 @@ using icml;
 using icml.prototypes;
 using kha;
 using kha.graphics2;
+using haxe.root;
+using Font = haxe.root.Font;
 using Color = kha._Color.Color_Impl_;
 
 namespace gui {
@@ -25,10 +27,26 @@ namespace gui {
 		public MenuItem backButton;
 		public bool renderAsOverlay;
 
-		public FullScreenMenu(StageElementPrototype prototype, Image bgImage = null, double? entrySpacing = null, double? margin = null) : base(prototype) {
-			this.currentPage = 0;
-			this.font = null;
-			this.showIfEmpty = false;
+		public FullScreenMenu(haxe.lang.EmptyObject empty) : base(empty) {
+		}
+
+		public FullScreenMenu(StageElementPrototype prototype, Image bgImage = null, double? entrySpacing = null, double? margin = null) : base(haxe.lang.EmptyObject.EMPTY) {
+			__hx_ctor_gui_FullScreenMenu(this, prototype, bgImage, entrySpacing, margin);
+		}
+
+		public static void __hx_ctor_gui_FullScreenMenu(FullScreenMenu self, StageElementPrototype prototype, Image bgImage, haxe.lang.Null<double> entrySpacing, haxe.lang.Null<double> margin) {
+			__hx_ctor_gui_FullScreenMenu(self, prototype, bgImage, entrySpacing.hasValue ? entrySpacing.value : (double?)null, margin.hasValue ? margin.value : (double?)null);
+		}
+
+		public static void __hx_ctor_gui_FullScreenMenu(FullScreenMenu self, StageElementPrototype prototype, Image bgImage, double? entrySpacing, double? margin) {
+			self.currentPage = 0;
+			self.font = null;
+			self.showIfEmpty = false;
+			__hx_ctor_gui_GuiSpriteContainer(self, prototype);
+			self.initFields(prototype, bgImage, entrySpacing, margin);
+		}
+
+		private void initFields(StageElementPrototype prototype, Image bgImage, double? entrySpacing, double? margin) {
 			double entrySpacingVal;
 			if (entrySpacing != null) entrySpacingVal = (double)entrySpacing;
 			else entrySpacingVal = 5;
@@ -59,9 +77,9 @@ namespace gui {
 			}
 			double xMargin = this._width - 2 * margin;
 			double entryHeight = 1.5 * font.getHeight();
-			pageUpButton = new CenteredTextMenuItem("/\\ Page Up /\\", font, 0, 0, xMargin, entryHeight, scrollUp);
-			pageDownButton = new CenteredTextMenuItem("\\/ Page Down \\/", font, 0, 0, xMargin, entryHeight, scrollDown);
-			backButton = new CenteredTextMenuItem("Back", font, 0, 0, xMargin, entryHeight, this.hide);
+			pageUpButton = new CenteredTextMenuItem("/\\ Page Up /\\", font, 0, 0, xMargin, entryHeight, new haxe.lang.Closure(this, "scrollUp", 206897096));
+			pageDownButton = new CenteredTextMenuItem("\\/ Page Down \\/", font, 0, 0, xMargin, entryHeight, new haxe.lang.Closure(this, "scrollDown", 2983695));
+			backButton = new CenteredTextMenuItem("Back", font, 0, 0, xMargin, entryHeight, new haxe.lang.Closure(this, "hide", 1158558914));
 			if (menuItems != null) {
 				preparedMenuItems = menuItems;
 			}

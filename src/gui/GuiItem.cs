@@ -126,9 +126,9 @@ namespace gui {
 		}
 		
 		
-		public override void applyCustomData(global::telledex.CustomData customData) {
+		public override void saveCustomData(global::telledex.CustomData customData) {
 			unchecked {
-				base.applyCustomData(customData.createNext());
+				base.saveCustomData(customData.createNext());
 				global::telledex.CustomData data = customData;
 				global::haxe.root.Array a = new global::haxe.root.Array<object>();
 				global::haxe.lang.Runtime.callField(a, "push", 1247875546, new global::haxe.root.Array<object>(new object[] { this._x }));
@@ -141,7 +141,7 @@ namespace gui {
 		}
 		
 		
-		public override void saveCustomData(global::telledex.CustomData customData) {
+		public override void applyCustomData(global::telledex.CustomData customData) {
 			unchecked {
 				global::haxe.root.Array data = ((global::haxe.root.Array) (customData.data) );
 				if (( data != null )) {
@@ -156,7 +156,7 @@ namespace gui {
 					this._x = data4;
 				}
 				
-				base.saveCustomData(customData);
+				base.applyCustomData(customData.getNext());
 			}
 		}
 		

@@ -20,7 +20,7 @@ namespace gui{
 		public static   void __hx_ctor_gui_MessageBox(global::gui.MessageBox self, gui.MessageBoxType messageBoxType, bool blocking, icml.Scene scene, string messageTitle, string message, string target, haxe.root.Array<object> buttonTexts)
 		{
 			self.isMouseDown = false;
-			global::gui.GuiSpriteContainer.__hx_ctor_gui_GuiSpriteContainer(self, default(icml.StageElement));
+			global::gui.GuiSpriteContainer.__hx_ctor_gui_GuiSpriteContainer(self, default(icml.prototypes.StageElementPrototype));
 			{
 				if (global::gui.MessageBox___hx_ctor_gui_MessageBox_217__Fun.__hx_current == null)
 				{
@@ -145,7 +145,7 @@ namespace gui{
 			
 			if (global::haxe.lang.Runtime.isNeq(scene, default(object)))
 			{
-				scene.addToOverlay(self);
+				if (!blocking) scene.addToOverlay(self);
 				if (blocking)
 				{
 					global::haxe.root.Array haxe_ds_ArrayBaseiterator = scene.playersInside.h;
@@ -172,9 +172,9 @@ namespace gui{
 			}
 			
 			double width = global::System.Math.Max(400.0, ((double) (global::haxe.root.Loader.the.width / 2.0) ));
-			haxe.root.Font messageFont = ((global::icml.StageElement) (self.messageItem) ).get_font();
-			haxe.root.Font titleFont = ((global::icml.StageElement) (self.titleItem) ).get_font();
-			double minWidth = ((global::utils.Dimensions) (((global::icml.StageElement) (self.titleItem) ).wrappedText) ).width + 2.0 * global::gui.MessageBox.margin;
+			haxe.root.Font messageFont = ((global::telledex.TextContainer) (self.messageItem) ).get_font();
+			haxe.root.Font titleFont = ((global::telledex.TextContainer) (self.titleItem) ).get_font();
+			double minWidth = ((global::gui.WrappedText) (((global::telledex.TextContainer) (self.titleItem) ).wrappedText) ).width + 2.0 * global::gui.MessageBox.margin;
 			double height = 2.0 * global::gui.MessageBox.margin + titleFont.getHeight();
 			width = global::System.Math.Max(((double) (width) ), ((double) (minWidth) ));
 			double buttonsWidth = - 10.0;
@@ -197,9 +197,9 @@ namespace gui{
 			self.changeProperty("width", global::haxe.root.Std.@string(( ((double) (width) ) / global::haxe.root.Loader.the.width )));
 			self.titleItem.changeProperty("width", ((global::icml.Property)self.properties.get("width").value).getValue());
 			self.titleItem.changeProperty("height", global::haxe.root.Std.@string(( height / global::haxe.root.Loader.the.height )));
-			self.messageItem.changeProperty("y", ((global::icml.Property) (((global::icml.Property)((global::icml.StageElement) (self.titleItem) ).properties.get("height").value)) ).getValue());
+			self.messageItem.changeProperty("y", ((global::icml.Property) (((global::icml.Property)((global::telledex.TextContainer) (self.titleItem) ).properties.get("height").value)) ).getValue());
 			self.messageItem.changeProperty("width", ((global::icml.Property)self.properties.get("width").value).getValue());
-			double messageHeight = ((global::utils.Dimensions) (((global::icml.StageElement) (self.messageItem) ).wrappedText) ).height + 2.0 * global::gui.MessageBox.margin;
+			double messageHeight = ((global::gui.WrappedText) (((global::telledex.TextContainer) (self.messageItem) ).wrappedText) ).height + 2.0 * global::gui.MessageBox.margin;
 			self.messageItem.changeProperty("height", global::haxe.root.Std.@string(( ( ( messageHeight + 5.0 + ((global::gui.CenteredTextMenuItem) (self.buttons[0]) ).get_height() ) + 5.0 ) / global::haxe.root.Loader.the.height )));
 			height += ( ( messageHeight + 5.0 + ((global::gui.CenteredTextMenuItem) (self.buttons[0]) ).get_height() ) + 5.0 );
 			self.changeProperty("height", global::haxe.root.Std.@string(( height / global::haxe.root.Loader.the.height )));
@@ -295,7 +295,7 @@ namespace gui{
 			}
 			else
 			{
-				((global::icml.GuiElement) (((global::icml.GuiElement) (player.overlay) )) ).removeElement(this, default(icml.Scene));
+				((global::gui.Overlay) (((global::gui.Overlay) (player.overlay) )) ).removeElement(this, default(icml.Scene));
 			}
 			
 			if (global::haxe.lang.Runtime.isNeq(this.parentScene, default(object)))
@@ -330,7 +330,7 @@ namespace gui{
 					player2 = ((global::icml.Player) (val1) );
 					if (this.sprites.indexOf(player2.hovered, default(haxe.lang.Null<int>)) != - 1 || ((object) (player2.hovered) ) == ((object) (this) ))
 					{
-						player2.hovered = default(icml.GuiElement);
+						player2.hovered = default(telledex.StageElement);
 					}
 					
 				}
@@ -345,7 +345,7 @@ namespace gui{
 		{
 			if (global::haxe.lang.Runtime.isNeq(this.targetVariableName, default(object)))
 			{
-				((global::observer.Variable) (((global::observer.Variable) (global::observer.VariableManager.instance.GetVariable(this.targetVariableName)) )) ).SetValue("true");
+				((global::icml.Variable) (((global::icml.Variable) (global::observer.VariableManager.instance.GetVariable(this.targetVariableName)) )) ).SetValue("true");
 			}
 			
 			this.OnYesCB.__hx_invoke0_o();
@@ -357,7 +357,7 @@ namespace gui{
 		{
 			if (global::haxe.lang.Runtime.isNeq(this.targetVariableName, default(object)))
 			{
-				((global::observer.Variable) (((global::observer.Variable) (global::observer.VariableManager.instance.GetVariable(this.targetVariableName)) )) ).SetValue("false");
+				((global::icml.Variable) (((global::icml.Variable) (global::observer.VariableManager.instance.GetVariable(this.targetVariableName)) )) ).SetValue("false");
 			}
 			
 			this.OnNoCB.__hx_invoke0_o();
@@ -379,7 +379,7 @@ namespace gui{
 				this.isMouseDown = true;
 				this.mouseDownX = px;
 				this.mouseDownY = py;
-				((global::icml.GuiElement) (player.overlay) ).moveTop(((global::icml.GuiElement) (this) ));
+				((global::gui.Overlay) (player.overlay) ).moveTop(((global::telledex.StageElement) (this) ));
 			}
 			
 		}

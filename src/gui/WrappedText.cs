@@ -410,7 +410,7 @@ namespace gui {
 								}
 								
 								#line 317 "gui/WrappedText.hx"
-								if (( ( haxe.lang.Runtime.compare(((int) (haxe.lang.Runtime.getField_f(global::haxe.lang.Runtime.getField(modifier1, "end", 5047259, true), "total", 338842564, true))), ((object) (lineStart) )) >= 0 ) && ( haxe.lang.Runtime.compare(((int) (haxe.lang.Runtime.getField_f(global::haxe.lang.Runtime.getField(modifier1, "end", 5047259, true), "total", 338842564, true))), ((object) (( lineStart + line1.Length ))) ) < 0 ) )) {
+								if (( ( haxe.lang.Runtime.compare(((int) (haxe.lang.Runtime.getField_f(global::haxe.lang.Runtime.getField(modifier1, "end", 5047259, true), "total", 338842564, true))), ((object) (lineStart) )) >= 0 ) && ( haxe.lang.Runtime.compare(((int) (haxe.lang.Runtime.getField_f(global::haxe.lang.Runtime.getField(modifier1, "end", 5047259, true), "total", 338842564, true))), ((object) (( lineStart + line1.Length ))) ) <= 0 ) )) {
 									#line 320 "gui/WrappedText.hx"
 									global::haxe.lang.Runtime.setField_f(global::haxe.lang.Runtime.getField(modifier1, "end", 5047259, true), "y", 121, ((double) (lineNumber) ));
 									#line 321 "gui/WrappedText.hx"

@@ -57,7 +57,7 @@ namespace gui {
 					}
 					
 					#line 13 "src/gui/GuiItem.hx"
-					global::gui.GuiItem.__hx_ctor_gui_GuiItem(__temp_me65, x, y, width, height, default(global::haxe.lang.Null<int>), default(global::gui.Item));
+					global::gui.GuiItem.__hx_ctor_gui_GuiItem(__temp_me65, x, y, width, height, default(global::haxe.lang.Null<int>), default(global::icml.prototypes.StageElementPrototype));
 				}
 				#line default
 			}

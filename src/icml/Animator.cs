@@ -60,6 +60,7 @@ namespace icml {
 					if (anim.get_done()) {
 						#line 27 "src/icml/Animator.hx"
 						this.animations.@remove(((object) (anim) ));
+						_g--;
 					}
 					
 				}

@@ -12,7 +12,7 @@ namespace icml {
 		public static void __hx_ctor_icml_TransitionExecutor(icml.TransitionExecutor __temp_me141, Player player, Scene nextScene, TransitionEffect transitionEffect) {
 			unchecked {
 				__temp_me141.isLoadingFinished = false;
-				telledex.StageElement.__hx_ctor_telledex_StageElement(((telledex.StageElement) (__temp_me141) ), default(haxe.root.Array));
+				telledex.StageElement.__hx_ctor_telledex_StageElement(((telledex.StageElement) (__temp_me141) ), default(icml.prototypes.StageElementPrototype));
 				__temp_me141.player = player;
 				__temp_me141.from = player.scene;
 				if (((icml.TransitionEffect) (transitionEffect) == null )) {
@@ -39,7 +39,7 @@ namespace icml {
 		static public void transitionTo(Player player, Scene nextScene, TransitionEffect effect) {
 			unchecked {
 				if (object.ReferenceEquals(nextScene.sceneType, SceneType.FreeTransitionsContainer)) {
-					player.freeTransition(player.freeSceneManager.getNextSceneInContainer(nextScene), default(haxe.root.Array));
+					player.freeTransition(player.freeSceneManager.getNextSceneInContainer(nextScene), default(haxe.root.List<object>));
 					return;
 				}
 				

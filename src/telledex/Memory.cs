@@ -78,11 +78,10 @@ namespace telledex {
 				int n = 0;
 				int x = 0;
 				{
-					global::haxe.lang.Null<object> t = ((global::haxe.IMap<object, object>) (global::haxe.IMap__Statics_.__hx_cast<object, object>(((global::haxe.IMap) (this.proto.get_properties()) )))).@get("Row Count");
-					rowText = global::haxe.lang.Runtime.toString(t.toDynamic());
+					rowText = ((global::icml.Property) (this.properties.@get("Row Count").value) ).getValue();
 					rowCount = global::haxe.root.Std.@parseInt(rowText);
 					columnText = default(string);
-					columnText = global::haxe.lang.Runtime.toString(((global::haxe.IMap<object, object>) (global::haxe.IMap__Statics_.__hx_cast<object, object>(((global::haxe.IMap) (this.proto.get_properties()) )))).@get("Column Count").toDynamic());
+					columnText = ((global::icml.Property) (this.properties.@get("Column Count").value) ).getValue();
 					columnCount = global::haxe.root.Std.@parseInt(columnText);
 					pairCount = default(int);
 					halfCardCount = global::System.Math.Floor(((double) ((rowCount.value * columnCount.value) / 2.0)));
@@ -158,7 +157,7 @@ namespace telledex {
 					onTimer = global::telledex.Memory_init_103__Fun.__hx_current;
 				}
 				
-				this.waitTimer = new global::icml.PausableTimer(((double) (2000) ), ((bool) (false) ), ((global::haxe.lang.Function) (onTimer) ));
+				this.waitTimer = new global::icml.PausableTimer(((double) (2) ), ((bool) (false) ), ((global::haxe.lang.Function) (onTimer) ));
 				this.cards = new global::haxe.root.Array<object>();
 				this.cardsSolved = new global::haxe.root.Array<object>();
 				global::telledex.Memory.isAnyCardRotating = false;
@@ -286,16 +285,16 @@ namespace telledex {
 		}
 		
 		
-		public override void applyCustomData(global::CustomData customData) {
+		public override void applyCustomData(global::telledex.CustomData customData) {
 			unchecked {
-				base.applyCustomData(((global::CustomData) (customData.getNext()) ));
+				base.applyCustomData(((global::telledex.CustomData) (customData.getNext()) ));
 			}
 		}
 		
 		
-		public override void saveCustomData(global::CustomData customData) {
+		public override void saveCustomData(global::telledex.CustomData customData) {
 			unchecked {
-				base.saveCustomData(((global::CustomData) (customData.createNext()) ));
+				base.saveCustomData(((global::telledex.CustomData) (customData.createNext()) ));
 			}
 		}
 		
@@ -516,7 +515,7 @@ namespace telledex {
 					global::haxe.root.Loader.the.setCursorBusy(((bool) (false) ));
 					this.solved = ((bool) ((((int) (this.cards.length) )) == 0) );
 					if (this.solved) {
-						this.getGameSolvedStimulus().trigger(global::icml.Player.get_current(), ((object) (this) ));
+						this.getGameSolvedStimulus().trigger(global::icml.Player.get_current(), this);
 					}
 					
 				}

@@ -145,7 +145,7 @@ namespace telledex
 
         public override void hxSerialize(global::haxe.Serializer s) {
             base.hxSerialize(s);
-            s.serialize(((object) (((global::System.Enum) (this.type) )) ));
+            s.serialize(((object) (this.type) ));
             s.serialize(((object) (this.pairNumber) ));
             s.serialize(((object) (this.memory) ));
             s.serialize(((object) (this.flipped) ));
@@ -160,7 +160,7 @@ namespace telledex
 
         public override void hxUnserialize(global::haxe.Unserializer u) {
             base.hxUnserialize(u);
-            this.type = ((MemoryCardType) (((global::System.Enum) (u.unserialize()) )) );
+            this.type = ((MemoryCardType) (u.unserialize()) );
             this.pairNumber = ((int) (global::haxe.lang.Runtime.toInt(u.unserialize())) );
             this.memory = ((Memory) (u.unserialize()) );
             this.flipped = ((bool) (global::haxe.lang.Runtime.toBool(u.unserialize())) );

@@ -2,10 +2,6 @@ namespace telledex {
 	using System;
 	
 	
-	using dataelements;
-	
-	using hscript;
-	
 	using haxe.ds;
 	using haxe.lang;
 	
@@ -21,8 +17,8 @@ namespace telledex {
 		public override   double __hx_invoke2_f(double __fn_float1, object __fn_dyn1, double __fn_float2, object __fn_dyn2) {
 			telledex.TextInput a = ((__fn_dyn2 != global::haxe.lang.Runtime.undefined) ? (((telledex.TextInput) (__fn_dyn2) )) : ((telledex.TextInput) (((object) (__fn_float2)) )));
 			telledex.TextInput b = ((__fn_dyn1 != global::haxe.lang.Runtime.undefined) ? (((telledex.TextInput) (__fn_dyn1) )) : ((telledex.TextInput) (((object) (__fn_float1)) )));
-			if ((((double) (Math.Abs(((double) (b._y - a._y) ))) ) < (( (double) (((telledex.TextInput) ( (b) )._height) ) )))) {
-				if ((( (double) (((telledex.TextInput) ( (b) )._x) ) ) > ( (double) (((telledex.TextInput) ( (a) )._x) ) ))) {
+			if ((((double) (Math.Abs(((double) (b._y - a._y) ))) ) < (( (double) (((telledex.TextInput) ( (b) ))._height ) )))) {
+				if ((( (double) (((telledex.TextInput) ( (b) ))._x ) ) > ( (double) (((telledex.TextInput) ( (a) ))._x ) ))) {
 					return 1;
 				}
 				else {
@@ -30,7 +26,7 @@ namespace telledex {
 				}
 			}
 			else {
-				if ((( (double) (((telledex.TextInput) ( (b) )._y) ) ) > ( (double) (((telledex.TextInput) ( (a) )._y) ) ))) {
+				if ((( (double) (((telledex.TextInput) ( (b) ))._y ) ) > ( (double) (((telledex.TextInput) ( (a) ))._y ) ))) {
 					return 1;
 				}
 				else {

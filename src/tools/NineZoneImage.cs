@@ -163,7 +163,7 @@ namespace tools {
 					
 				}
 				
-				this.x_sections[0] = 2;
+				this.x_sections[0] = 1;
 				this.min_height = 0;
 				int streched_height = 0;
 				bool opaque1 = this.image.isOpaque(0, 1);
@@ -224,7 +224,7 @@ namespace tools {
 					
 				}
 				
-				this.y_sections[0] = 2;
+				this.y_sections[0] = 1;
 				bool found = false;
 				int bottom = ( this.image.get_height() - 1 );
 				{

@@ -35,8 +35,8 @@ namespace icml.actions
 		
 		public override bool execute(global::icml.Scene scene, global::icml.Player player)
 		{
-			global::icml.telledex.Achievement a = global::icml.gui.AchievementOverview.instance.findAchievement(this.target);
-			if (a != default(global::icml.telledex.Achievement))
+			global::telledex.Achievement a = global::gui.AchievementOverview.instance.findAchievement(this.target);
+			if (a != default(global::telledex.Achievement))
 			{
 				a.unlock();
 			}

@@ -66,7 +66,7 @@ namespace icml.actions
 			
 			this.duration = global::haxe.root.Std.parseFloat(global::haxe.lang.Runtime.toString(this.parameters.@get("Duration").toDynamic()));
 			this.delay = global::haxe.root.Std.parseFloat(global::haxe.lang.Runtime.toString(this.parameters.@get("Delay").toDynamic()));
-			global::telledex.StageElement element = global::Icml.instance.getElement(this.target);
+			global::telledex.StageElement element = global::icml.Icml.instance.getElement(this.target);
 			this.targetGuiSprite = element as global::telledex.GuiSprite;
 			this.endX = global::haxe.root.Std.parseFloat(this.targetGuiSprite.getProperty("x"));
 			this.startX = this.endX;
@@ -122,7 +122,7 @@ namespace icml.actions
 				__fn = ((global::icml.actions.Animate_execute_84__Fun)(global::icml.actions.Animate_execute_84__Fun.__hx_current = new global::icml.actions.Animate_execute_84__Fun()));
 			}
 			
-			this.timer = new global::PausableTimer(this.duration + this.delay, false, __fn);
+			this.timer = new global::icml.PausableTimer(this.duration + this.delay, false, __fn);
 			this.timer.start();
 			scene.animator.AddAnimation(this);
 			return false;
@@ -254,7 +254,7 @@ namespace icml.actions
 				
 				case 271957957:
 				{
-					this.timer = ((global::PausableTimer) (value) );
+					this.timer = ((global::icml.PausableTimer) (value) );
 					return value;
 				}
 				
@@ -475,7 +475,7 @@ namespace icml.actions
 		public global::tools.Direction direction;
 		public double duration;
 		public double delay;
-		public global::PausableTimer timer;
+		public global::icml.PausableTimer timer;
 		public global::telledex.GuiSprite targetGuiSprite;
 		public double startX;
 		public double startY;

@@ -76,7 +76,7 @@ namespace icml.actions
 		
 		public override bool execute(global::icml.Scene scene, Player player)
 		{
-			global::telledex.StageElement element = global::Icml.instance.getElement(this.target);
+			global::telledex.StageElement element = global::icml.Icml.instance.getElement(this.target);
 			this.targetElement = element as global::telledex.GuiSprite;
 			this.delay = global::haxe.root.Std.parseFloat(global::haxe.lang.Runtime.toString(this.parameters.@get("Delay").toDynamic()));
 			global::haxe.lang.Null<object> lightbeamInfo = this.parameters.@get("Lightbeam");
@@ -95,7 +95,7 @@ namespace icml.actions
 				__fn = ((global::icml.actions.AnimateAppearFlash_execute_138__Fun)(global::icml.actions.AnimateAppearFlash_execute_138__Fun.__hx_current = new global::icml.actions.AnimateAppearFlash_execute_138__Fun()));
 			}
 			
-			this.timer = new global::PausableTimer(this.duration + this.delay + 1.0, false, __fn);
+			this.timer = new global::icml.PausableTimer(this.duration + this.delay + 1.0, false, __fn);
 			this.timer.start();
 			scene.animator.AddAnimation(this);
 			this.sprite = new global::telledex.AnimateFlash(this);
@@ -188,7 +188,7 @@ namespace icml.actions
 				
 				case 271957957:
 				{
-					this.timer = ((global::PausableTimer) (value) );
+					this.timer = ((global::icml.PausableTimer) (value) );
 					return value;
 				}
 				
@@ -432,7 +432,7 @@ namespace icml.actions
 		public global::kha.Image lightbeamImage;
 		public global::kha.Image highlightImage;
 		public global::kha.Sound music;
-		public global::PausableTimer timer;
+		public global::icml.PausableTimer timer;
 		public global::telledex.GuiSprite targetElement;
 		public global::telledex.AnimateFlash stageElement;
 		public global::icml.Scene scene;

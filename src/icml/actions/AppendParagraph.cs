@@ -39,7 +39,7 @@ namespace icml.actions
 		public override bool execute(global::icml.Scene scene, Player player)
 		{
 			global::telledex.TextFieldLayered textfield = null;
-			global::telledex.StageElement element = global::Icml.instance.getElement(this.target);
+			global::telledex.StageElement element = global::icml.Icml.instance.getElement(this.target);
 			textfield = element as global::telledex.TextFieldLayered;
 			textfield.AppendParagraph();
 			return false;

@@ -43,7 +43,7 @@ namespace icml.actions
 				while (global::haxe.lang.Runtime.toBool(keyIt.hasNext()))
 				{
 					string key = keyIt.next();
-					global::telledex.StageElement element = global::Icml.instance.getElement(this.target);
+					global::telledex.StageElement element = global::icml.Icml.instance.getElement(this.target);
 					if (element == null)
 					{
 						break;

@@ -38,7 +38,7 @@ namespace icml.actions
 		
 		public override bool execute(global::icml.Scene scene, Player player)
 		{
-			this.stageElement = global::Icml.instance.getElement(this.target);
+			this.stageElement = global::icml.Icml.instance.getElement(this.target);
 			if (this.stageElement is global::telledex.DragDrop)
 			{
 				global::telledex.DragDrop dDrop = null;

@@ -39,7 +39,7 @@ namespace icml.actions
 		public override bool execute(global::icml.Scene scene, Player player)
 		{
 			global::icml.actions.DisplayGroup _gthis = this;
-			global::haxe.root.Array<object> elements = global::Icml.instance.findElements(new global::icml.actions.DisplayGroup_execute_16__Fun(_gthis));
+			global::haxe.root.Array<object> elements = global::icml.Icml.instance.findElements(new global::icml.actions.DisplayGroup_execute_16__Fun(_gthis));
 			global::haxe.lang.Null<object> displayInfo = this.parameters.@get("Display");
 			string visiblity = global::haxe.lang.Runtime.toString(displayInfo.toDynamic());
 			{

@@ -12,7 +12,7 @@ namespace icml.actions{
 		
 		public   double delay;
 		
-		public   icml.actions.PausableTimer timer;
+		public   icml.PausableTimer timer;
 		
 		public   telledex.StageElement targetElement;
 		
@@ -59,7 +59,7 @@ namespace icml.actions{
 			this.targetElement = global::icml.Icml.instance.getElement(this.target);
 			if (( this.targetElement == default(telledex.StageElement) ))
 			{
-				return true;
+				return false;
 			}
 			
 			if (( this.type == 0 ))
@@ -78,7 +78,7 @@ namespace icml.actions{
 				onDone = icml.actions.ImageFade_execute_51__Fun.__hx_current;
 			}
 			
-			this.timer = new icml.actions.PausableTimer(( this.duration + this.delay ), false, onDone);
+			this.timer = new icml.PausableTimer(( this.duration + this.delay ), false, onDone);
 			this.timer.start();
 			scene.animator.AddAnimation(this);
 			return false;
@@ -172,7 +172,7 @@ namespace icml.actions{
 				
 				case 271957957:
 				{
-					this.timer = ((icml.actions.PausableTimer) (value) );
+					this.timer = ((icml.PausableTimer) (value) );
 					return value;
 				}
 				

@@ -75,7 +75,7 @@ namespace icml.actions {
 			{
 				case 427267567:
 				{
-					this.context = ((global::telledex.Scene) (value) );
+					this.context = ((global::icml.Scene) (value) );
 					return value;
 				}
 				

@@ -37,7 +37,7 @@ namespace icml.actions {
 			return new global::icml.actions.OscillateSize(global::haxe.lang.Runtime.toString(arr[0]), global::haxe.lang.Runtime.toString(arr[1]), ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (arr[2]) ))) ));
 		}
 
-		public override bool execute(global::telledex.Scene scene, global::icml.Player player) {
+		public override bool execute(global::icml.Scene scene, global::icml.Player player) {
 			
 			this.delay = global::haxe.root.Std.parseFloat(global::haxe.lang.Runtime.toString(this.parameters.@get("Delay").toDynamic()));
 			

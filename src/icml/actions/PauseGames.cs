@@ -29,7 +29,7 @@ namespace icml.actions {
 			return new global::icml.actions.PauseGames(global::haxe.lang.Runtime.toString(arr[0]), global::haxe.lang.Runtime.toString(arr[1]), ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (arr[2]) ))) ));
 		}
 
-		public override bool execute(global::telledex.Scene scene, global::icml.Player player) {
+		public override bool execute(global::icml.Scene scene, global::icml.Player player) {
 			bool enable = global::System.String.Equals(global::haxe.lang.Runtime.toString(this.parameters.@get("Paused").toDynamic()), "True");
 			
 			global::haxe.root.Array<object> games = ( global::icml.Icml.instance.findElementsByType<object>(typeof(global::telledex.melsaTra.MelsaTraGame)) );

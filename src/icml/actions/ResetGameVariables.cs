@@ -28,7 +28,7 @@ namespace icml.actions {
 			return new global::icml.actions.ResetGameVariables(global::haxe.lang.Runtime.toString(arr[0]), global::haxe.lang.Runtime.toString(arr[1]), ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (arr[2]) ))) ));
 		}
 
-		public override bool execute(global::telledex.Scene scene, global::icml.Player player) {
+		public override bool execute(global::icml.Scene scene, global::icml.Player player) {
 			if ( ( global::telledex.melsaTra.MelsaTraUser.get_the() != null ) ) {
 				global::telledex.melsaTra.MelsaTraUser.get_the().reset();
 			}

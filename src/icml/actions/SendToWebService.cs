@@ -34,6 +34,7 @@ namespace icml.actions
             haxe.Http http = new haxe.Http(url);
             http.setParameter(paramName, prevAnswer);
             http.onData = new HttpDataCallback(this);
+            http.onError = new haxe.lang.Closure(this, "onHttpRequestError", 0);
             http.request(new haxe.lang.Null<bool>(false, true));
 
             return true;
@@ -49,6 +50,12 @@ namespace icml.actions
         public virtual void onHttpRequestData(string data)
         {
             httpResultVariable.SetValue(data);
+            httpResultDone = true;
+        }
+
+        // a failed request ends the action (the variable keeps its value)
+        public virtual void onHttpRequestError(string msg)
+        {
             httpResultDone = true;
         }
 

@@ -27,7 +27,7 @@ namespace icml.actions {
 			return new global::icml.actions.TriggerTransition(global::haxe.lang.Runtime.toString(arr[0]), global::haxe.lang.Runtime.toString(arr[1]), ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (arr[2]) ))) ));
 		}
 		
-		public override bool execute(global::icml.Scene scene, global::runtimeModels.player.Player player) {
+		public override bool execute(global::icml.Scene scene, global::icml.Player player) {
 			#line 16 "src/icml/actions/TriggerTransition.hx"
 			string transitionRefID = global::haxe.lang.Runtime.toString(((object) (this.parameters.@get("transitionRefID").toDynamic()) ));
 			#line 18 "src/icml/actions/TriggerTransition.hx"

@@ -27,7 +27,7 @@ namespace icml.actions {
 			return new global::icml.actions.UploadStoredData(global::haxe.lang.Runtime.toString(arr[0]), global::haxe.lang.Runtime.toString(arr[1]), ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (arr[2]) ))) ));
 		}
 		
-		public override bool execute(global::icml.Scene scene, global::runtimeModels.player.Player player) {
+		public override bool execute(global::icml.Scene scene, global::icml.Player player) {
 			#line 16 "src/icml/actions/UploadStoredData.hx"
 			global::storyStorage.client.StoryStorageClient.uploadAllScenes();
 			#line 17 "src/icml/actions/UploadStoredData.hx"

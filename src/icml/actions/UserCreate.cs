@@ -1,5 +1,5 @@
 namespace icml.actions {
-	public class UserCreate : global::icml.Action, global::icml.actions.BlockingAction {
+	public class UserCreate : global::icml.Action, global::icml.BlockingAction {
 		public UserCreate(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
 		
@@ -27,7 +27,7 @@ namespace icml.actions {
 			return new global::icml.actions.UserCreate(global::haxe.lang.Runtime.toString(arr[0]), global::haxe.lang.Runtime.toString(arr[1]), ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (arr[2]) ))) ));
 		}
 		
-		public global::observer.Variable successVariable;
+		public global::icml.Variable successVariable;
 		
 		public string loginName;
 		
@@ -35,7 +35,7 @@ namespace icml.actions {
 		
 		public bool sent;
 		
-		public override bool execute(global::icml.Scene scene, global::runtimeModels.player.Player player) {
+		public override bool execute(global::icml.Scene scene, global::icml.Player player) {
 			#line 17 "src/icml/actions/UserCreate.hx"
 			global::observer.VariableManager _g = global::observer.VariableManager.instance;
 			#line 17 "src/icml/actions/UserCreate.hx"
@@ -93,7 +93,7 @@ namespace icml.actions {
 			}
 			
 			#line 53 "src/icml/actions/UserCreate.hx"
-			if (( this.successVariable != default(global::observer.Variable) )) {
+			if (( this.successVariable != default(global::icml.Variable) )) {
 				#line 55 "src/icml/actions/UserCreate.hx"
 				this.successVariable.SetValue(( storyStorage.lastCallSuccessfull ? (((string) ("true")) ) : (((string) ("false")) ) ));
 			}
@@ -139,7 +139,7 @@ namespace icml.actions {
 					case 186445599:
 					{
 						#line 6 "src/icml/actions/UserCreate.hx"
-						this.successVariable = ((global::observer.Variable) (value) );
+						this.successVariable = ((global::icml.Variable) (value) );
 						#line 6 "src/icml/actions/UserCreate.hx"
 						return value;
 					}

@@ -1,5 +1,5 @@
 namespace icml.actions{
-	public class UserLogin : icml.Action, icml.actions.BlockingAction, haxe.lang.IHxObject
+	public class UserLogin : icml.Action, icml.BlockingAction, haxe.lang.IHxObject
 	{
 		public UserLogin(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY)
 		{
@@ -98,7 +98,7 @@ namespace icml.actions{
 				
 				if (( this.scenesToLoad.length > 0 ))
 				{
-					storyStorage.loadScene(((global::Scene) (this.scenesToLoad.pop().value) ));
+					storyStorage.loadScene(((global::icml.Scene) (this.scenesToLoad.pop().value) ));
 					return false;
 				}
 				

@@ -1,5 +1,5 @@
 namespace icml.actions {
-	public class VideoPlay : global::icml.Action, global::icml.actions.BlockingAction {
+	public class VideoPlay : global::icml.Action, global::icml.BlockingAction {
 		public VideoPlay(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
 		
@@ -29,9 +29,9 @@ namespace icml.actions {
 		
 		public global::telledex.Video video;
 		
-		public global::runtimeModels.player.Player player;
+		public global::icml.Player player;
 		
-		public override bool execute(global::icml.Scene scene, global::runtimeModels.player.Player player) {
+		public override bool execute(global::icml.Scene scene, global::icml.Player player) {
 			#line 23 "src/icml/actions/VideoPlay.hx"
 			this.player = player;
 			#line 25 "src/icml/actions/VideoPlay.hx"
@@ -105,7 +105,7 @@ namespace icml.actions {
 					case 934865761:
 					{
 						#line 8 "src/icml/actions/VideoPlay.hx"
-						this.player = ((global::runtimeModels.player.Player) (value) );
+						this.player = ((global::icml.Player) (value) );
 						#line 8 "src/icml/actions/VideoPlay.hx"
 						return value;
 					}

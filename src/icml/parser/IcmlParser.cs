@@ -35,7 +35,7 @@ public class IcmlParser_startGame_201__Fun : global::haxe.lang.Function {
 	
 	
 	public override object __hx_invoke0_o() {
-		global::icml.Player.get_current().fixedTransitionTo(((global::icml.Scene) (this.startScene) ), default(global::icml.Transition));
+		global::icml.Player.get_current().fixedTransitionTo(((global::icml.Scene) (this.startScene) ), default(global::icml.TransitionEffect));
 		return null;
 	}
 	
@@ -210,7 +210,7 @@ public class SceneParser : global::haxe.lang.HxObject {
 					string tag = ((string) (global::haxe.lang.Runtime.toString(tags[_g])) );
 					++ _g;
 					if (! (string.Equals(tag.Trim(), ""))) {
-						scene.tags.@add(tag);
+						scene.tags.@add(tag.Trim());
 					}
 					
 				}
@@ -439,6 +439,175 @@ public class SceneParser : global::haxe.lang.HxObject {
 	}
 	
 	
+}
+
+
+}
+
+#pragma warning disable 109
+namespace icml.parser {
+// Loads the story container "stories.json" {width, height, preload, multilingual, stories: [ICML file]}, the ICML
+// file and the fonts (closure _134), then parses the story (initStories) and starts it (startGame).
+// Story root: <story name="…" numberOfPlayers="1" mode="Singleplayer|Multiplayer" colorTheme="#AARRGGBB"
+// logLevel="Nothing|All" storyStorageUrl="" storyStorageUsedFor="0"> with <scenario nameID startScene/>,
+// <learningModel><skills/><skillDependencies/></learningModel> and the top <scene> elements (scenes nest).
+public class IcmlParser : global::haxe.lang.HxObject {
+	
+	public static global::icml.parser.IcmlParser instance;
+	
+	public object stories;
+	
+	public int width;
+	
+	public int height;
+	
+	public bool preload;
+	
+	public global::haxe.root.Array<object> selectableLanguages = new global::haxe.root.Array<object>(new object[]{"default"});
+	
+	public global::haxe.root.Array<object> persistentScenes = new global::haxe.root.Array<object>();
+	
+	public int propertiesCount;
+	
+	public global::icml.parser.StoryStatus storyStatus;
+	
+	public  IcmlParser() {
+		global::icml.parser.IcmlParser.instance = this;
+		global::haxe.root.Loader.the.loadBlob("stories.json", new global::icml.parser.IcmlParser___hx_ctor_icml_parser_IcmlParser_134__Fun(this));
+	}
+	
+	
+	public virtual void addFont(string name, int size, bool bold, bool italic, global::haxe.root.Room room) {
+		global::icml.parser.IcmlParser.addAsset(room, "font", "Fonts/" + name + "-" + (bold ? (italic ? "BoldItalic" : "Bold") : (italic ? "Italic" : "Regular")) + ".ttf");
+	}
+	
+	
+	public static void addAsset(global::haxe.root.Room room, string type, string file) {
+		room.assets.push(new global::haxe.lang.DynamicObject(new int[]{10018423, 1224700491, 1292432058}, new object[]{new global::haxe.root.Array<object>(new object[]{file}), file, type}, new int[]{}, new double[]{}));
+	}
+	
+	
+	public virtual void initStories(string language) {
+		string file = global::haxe.lang.Runtime.toString(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(this.stories, "stories", 1152315283, true)) )[0]);
+		string text = global::haxe.root.Loader.the.getBlob(file).toString();
+		global::haxe.root.Xml root = global::haxe.root.Xml.parse(text).firstElement();
+		global::icml.Icml icml = new global::icml.Icml();
+		icml.fileName = file;
+		icml.fileHash = global::haxe.crypto.Md5.encode(text);
+		icml.storyName = root.@get("name");
+		icml.numberOfPlayers = root.exists("numberOfPlayers") ? global::haxe.root.Std.parseInt(root.@get("numberOfPlayers")).@value : 1;
+		icml.mode = global::haxe.root.Type.createEnum<global::icml.GameMode>(typeof(global::icml.GameMode), root.@get("mode") ?? "Singleplayer", null);
+		icml.logLevel = global::haxe.root.Type.createEnum<global::storyPlayAPI.StoryPlayLogLevel>(typeof(global::storyPlayAPI.StoryPlayLogLevel), root.@get("logLevel") ?? "Nothing", null);
+		icml.colorTheme = global::kha._Color.Color_Impl_.fromString(root.@get("colorTheme") ?? "#FF0080FF");
+		global::haxe.ds.StringMap<object> rooms = new global::haxe.ds.StringMap<object>();
+		global::haxe.root.Room container = (global::haxe.root.Room) global::haxe.root.Loader.the.rooms.@get("StoryTec Story-Container").@value;
+		object it = root.elements();
+		while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(it, "hasNext", 407283053, null))) {
+			global::haxe.root.Xml node = (global::haxe.root.Xml) global::haxe.lang.Runtime.callField(it, "next", 1224901875, null);
+			if (node.nodeName == "scenario") {
+				icml.scenario = new global::icml.Scenario();
+				icml.scenario.parse(node);
+			}
+			else if (node.nodeName == "learningModel") {
+				icml.initialLearningModel.parse(node);
+			}
+			else if (node.nodeName == "scene") {
+				this.parseScene(null, node, container, rooms);
+			}
+			else {
+				throw global::haxe.lang.HaxeException.wrap("Found unexpected node " + node.nodeName + ".");
+			}
+		}
+		
+		global::haxe.root.Loader.the.addRooms(rooms);
+		icml.storyStorage = global::storyStorage.client.StoryStorageClient.create(root.@get("storyStorageUrl") ?? "", root.exists("storyStorageUsedFor") ? global::haxe.root.Std.parseInt(root.@get("storyStorageUsedFor")).@value : 0);
+		icml.storyStorage.connect();
+		icml.storyStorage.startLogging();
+		global::tools.RandomNumberGenerator.initInstance();
+		global::tools.RandomNumberGenerator.instance.init(global::System.Environment.TickCount);
+		global::icml.Scene.dummyScene = new global::icml.Scene(null);
+		global::haxe.root.StoryPublish.instance.players = new global::icml.Player[icml.numberOfPlayers];
+		global::icml.Player player = global::haxe.root.StoryPublish.instance.players[0] = new global::icml.Player(0);
+		player.init();
+		global::icml.Player.set_current(player);
+		this.startGame();
+	}
+	
+	
+	// a scene, its room (the files its elements and actions name; parent: the parent scene's room) and its child scenes
+	public virtual void parseScene(global::icml.Scene parent, global::haxe.root.Xml node, global::haxe.root.Room parentRoom, global::haxe.ds.StringMap<object> rooms) {
+		global::icml.Scene scene = new global::icml.Scene(parent);
+		global::haxe.root.Room room = new global::haxe.root.Room(null);
+		room.parent = parentRoom;
+		this.findAssets(node, room);
+		global::icml.parser.SceneParser.parse(scene, node);
+		room.name = scene.nameId;
+		rooms.@set(scene.nameId, room);
+		object it = node.elementsNamed("scene");
+		while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(it, "hasNext", 407283053, null))) {
+			this.parseScene(scene, (global::haxe.root.Xml) global::haxe.lang.Runtime.callField(it, "next", 1224901875, null), room, rooms);
+		}
+	}
+	
+	
+	// file values: images, sounds, videos by extension; fonts as "…#Family#size[#bold][#italic]"; SpeechAct sounds "Speech/<action name>.wav"
+	public virtual void findAssets(global::haxe.root.Xml node, global::haxe.root.Room room) {
+		object it = node.elements();
+		while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(it, "hasNext", 407283053, null))) {
+			global::haxe.root.Xml child = (global::haxe.root.Xml) global::haxe.lang.Runtime.callField(it, "next", 1224901875, null);
+			if (child.nodeName == "scene") {
+				continue;
+			}
+			
+			this.findAssets(child, room);
+			if (child.nodeName == "action" && child.@get("type") == "SpeechAct") {
+				global::icml.parser.IcmlParser.addAsset(room, "sound", "Speech/" + (child.@get("name") ?? child.@get("nameID")) + ".wav");
+			}
+			
+			string value = child.@get("value");
+			if (value == null) {
+				continue;
+			}
+			
+			value = value.Replace("\\", "/");
+			string ext = value.Substring(value.LastIndexOf('.') + 1).ToLowerInvariant();
+			if (ext == "png" || ext == "jpg" || ext == "jpeg") {
+				global::icml.parser.IcmlParser.addAsset(room, "image", value);
+			}
+			else if (ext == "wav" || ext == "ogg" || ext == "mp3") {
+				global::icml.parser.IcmlParser.addAsset(room, "sound", value);
+			}
+			else if (ext == "mp4" || ext == "webm" || ext == "ogv") {
+				global::icml.parser.IcmlParser.addAsset(room, "video", value);
+			}
+			else {
+				string[] parts = value.Split('#');
+				for (int i = parts.Length - 1; i >= 2; i--) {
+					if (global::haxe.root.Std.parseFloat(parts[i].Replace(",", ".")) > 0 && parts[i - 1] != "") {
+						string style = string.Join("#", parts, i, parts.Length - i).ToLowerInvariant();
+						this.addFont(parts[i - 1], 0, style.Contains("#bold"), style.Contains("#italic"), room);
+						break;
+					}
+				}
+			}
+		}
+	}
+	
+	
+	public virtual void startGame() {
+		global::icml.Scene startScene = global::icml.Icml.instance.getScene(global::icml.Icml.instance.scenario.startScene);
+		if (this.storyStatus != null) {
+			new global::icml.parser.IcmlParser_startGame_198__Fun(this).__hx_invoke0_o();
+		}
+		
+		new global::icml.parser.IcmlParser_startGame_201__Fun(startScene).__hx_invoke0_o();
+	}
+	
+}
+
+// A saved story state restored when the game starts (nothing sets one yet).
+public interface StoryStatus {
+	void apply();
 }
 
 

@@ -1028,9 +1028,9 @@ namespace icml.prototypes
 		
 		
 		public override void hxUnserialize(global::haxe.Unserializer u){
-			string elementName = global::haxe.lang.Runtime.toString(u.unserialize());
-			if (( elementName != default(string) )) {
-				this.@base = ((global::icml.prototypes.StageElementPrototype) (((global::haxe.lang.Null<object>) (((global::icml.Icml) (global::icml.Icml.instance) ).elementPrototypes.get(elementName)) ).@value) );
+			object elementName = u.unserialize();
+			if (( elementName is string )) {
+				this.@base = ((global::icml.prototypes.StageElementPrototype) (((global::haxe.lang.Null<object>) (((global::icml.Icml) (global::icml.Icml.instance) ).elementPrototypes.get((string) elementName)) ).@value) );
 			}
 			else {
 				this.@base = ((global::icml.prototypes.StageElementPrototype) (((object) (elementName) )) );

@@ -28,7 +28,7 @@ namespace storyStorage.client
 		
 		public static   storyStorage.client.StoryStorageClient create(string url, int usedFor)
 		{
-			if (( ! (string.Equals(url, default(string))) && ! (string.Equals(url, "")) && ! (( usedFor == 0 )) ))
+			if (( ! (string.Equals(url, default(string))) && ! (string.Equals(url, "")) && ! (string.Equals(url, "userLogin")) && ! (( usedFor == 0 )) ))
 			{
 				return new storyStorage.client.RemoteStoryStorageClient(url, usedFor);
 			}
@@ -72,6 +72,7 @@ namespace storyStorage.client
 			icml.Icml story = icml.Icml.instance;
 			haxe.ds.StringMap<object> scenelists = new haxe.ds.StringMap<object>();
 			haxe.ds.StringMap<object> users = ((haxe.ds.StringMap<object>) (haxe.ds.StringMap<object>.__hx_cast<object>(((haxe.ds.StringMap) (kha.Storage.namedFile(Runtime.concat(Runtime.concat(Runtime.concat(story.fileHash, "/"), story.fileName), ".users")).readObject()) ))) );
+			if (users == null) users = new haxe.ds.StringMap<object>();
 			object user_iterator_ = users.keys();
 			
 			while (Runtime.toBool(Runtime.callField(user_iterator_, "hasNext", 407283053, null)))
@@ -642,7 +643,7 @@ namespace storyStorage.client
 				this.mpGameName = "unknown";
 				while (( icml.Player.get_current() != null && icml.Player.get_current().showOnlySprite != null ))
 				{
-					icml.Player.get_current().removeShowOnlySprite(icml.Player.get_current().showOnlySprite, default(storyPlayAPI.Link));
+					icml.Player.get_current().removeShowOnlySprite(icml.Player.get_current().showOnlySprite, null);
 				}
 				
 				gui.multiplayer.PrepareGameScreen prepareGameScreen = new gui.multiplayer.PrepareGameScreen(new icml.Player[]{}, this);
@@ -721,10 +722,10 @@ namespace storyStorage.client
 						_g11++;
 						while (( player1.showOnlySprite != null ))
 						{
-							player1.removeShowOnlySprite(player1.showOnlySprite, default(storyPlayAPI.Link));
+							player1.removeShowOnlySprite(player1.showOnlySprite, null);
 						}
 						
-						player1.fixedTransitionTo(scene, default(storyPlayAPI.Link));
+						player1.fixedTransitionTo(scene, null);
 					}
 					
 				}

@@ -1,0 +1,7 @@
+namespace icml
+{
+    public interface BlockingAction
+    {
+        bool isFinished();
+    }
+}

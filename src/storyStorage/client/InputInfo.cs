@@ -1,0 +1,6 @@
+namespace storyStorage.client
+{
+	public class InputInfo : haxe.lang.HxObject
+	{
+	}
+}
