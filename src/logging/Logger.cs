@@ -1,10 +1,10 @@
 namespace logging
 {
-	// Observes the story events and hands one line per event (time, event, payload) to the story storage log.
+	// Observes the story events and adds one line per event (time, event, payload) to the story storage's log buffer,
+	// which the storage commits in chunks during transitions (TransitionExecutor COMMIT_REMOTE_LOGS).
 	public class Logger : haxe.lang.HxObject, observer.Observer
 	{
 		public storyPlayAPI.StoryPlayLogLevel level;
-		public bool writing;
 
 		public Logger(storyPlayAPI.StoryPlayLogLevel level)
 		{
@@ -19,15 +19,9 @@ namespace logging
 
 		public virtual void notify(storyPlayAPI.StoryPlayEvent EventID, object Object)
 		{
-			// a failing log commit sends StoryStorageError, which must not be logged again from inside log()
-			if (writing)
-			{
-				return;
-			}
-			writing = true;
 			string payload = Object is storyPlayAPI.StoryPlayScene ? ((storyPlayAPI.StoryPlayScene) Object).GetName() : haxe.root.Std.@string(Object);
-			icml.Icml.instance.storyStorage.log(haxe.root.Std.@string(kha.Scheduler.time()) + "\t" + EventID.getTag() + "\t" + payload + "\n");
-			writing = false;
+			storyStorage.client.StoryStorageClient storage = icml.Icml.instance.storyStorage;
+			storage.logBuffer = storage.logBuffer + haxe.root.Std.@string(kha.Scheduler.time()) + "\t" + EventID.getTag() + "\t" + payload + "\n";
 		}
 	}
 }

@@ -556,6 +556,7 @@ namespace telledex {
 			unchecked {
 				this.waitforauto = ((bool) (true) );
 				global::telledex.Memory.isAnyCardRotating = false;
+				this.waitTimer.reset();
 				this.waitTimer.start();
 				global::haxe.root.Loader.the.setCursorBusy(((bool) (false) ));
 			}

@@ -150,7 +150,7 @@ namespace tools {
 		public virtual int getMax(int max) {
 			unchecked {
 				#line 66 "src/tools/RandomNumberGenerator.hx"
-				return this.get() % (max + 1);
+				return (int) ((uint) this.get() % (uint) (max + 1));
 			}
 		}
 		
@@ -158,7 +158,7 @@ namespace tools {
 		public virtual int getMinMax(int min, int max) {
 			unchecked {
 				#line 70 "src/tools/RandomNumberGenerator.hx"
-				return (this.get() % ((( max + 1 ) - min))) + min;
+				return ((int) ((uint) this.get() % (uint) ((( max + 1 ) - min)))) + min;
 			}
 		}
 		

@@ -7,6 +7,7 @@
 // A file that cannot be read (or an image that cannot be decoded) is reported on standard error and handed to the
 // callback as null, so the loading completes as far as it can. Callbacks run at the start of the next frame.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
@@ -220,7 +221,15 @@ namespace kha.audio1
 {
 	public static class Audio
 	{
-		public static AudioChannel play(kha.Sound sound, bool loop = false) { return new AudioChannel(sound, loop); }
+		internal static readonly List<AudioChannel> channels = new List<AudioChannel>();
+
+		public static AudioChannel play(kha.Sound sound, bool loop = false)
+		{
+			channels.RemoveAll(c => c.get_finished());
+			AudioChannel channel = new AudioChannel(sound, loop);
+			channels.Add(channel);
+			return channel;
+		}
 	}
 
 	// A playing sound: running until its length has passed on the clock (never, when looping) or until stop().
@@ -240,6 +249,7 @@ namespace kha.audio1
 		public void stop() { stopped = true; }
 		public bool get_finished() { return stopped || (!loop && kha.Scheduler.time() - startedAt >= sound.length); }
 		public double get_length() { return sound.length; }
+		public override string ToString() { return "sound " + sound.name + " " + get_position().ToString("0.##", global::System.Globalization.CultureInfo.InvariantCulture); }
 
 		public double get_position()
 		{

@@ -15,6 +15,7 @@
 //   transform A B TX C D TY  /  transform pop   pushTransformation, pushTranslation / popTransformation
 //                                           (the pushed matrix: x' = A*x + B*y + TX, y' = C*x + D*y + TY)
 // Positions are printed as the code passes them; the transform lines say how they are moved.
+// After the draw calls, one line per sound playing:  sound FILE POS  (POS: seconds played, 2 decimals).
 using System.Collections.Generic;
 using System.Globalization;
 

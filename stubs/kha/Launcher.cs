@@ -59,6 +59,7 @@ namespace kha
 				case "frame":
 					System.frame();
 					foreach (string l in System.drawCalls()) Console.WriteLine(l);
+					foreach (var c in kha.audio1.Audio.channels) if (!c.get_finished()) Console.WriteLine(c);
 					return true;
 				default: Console.Error.WriteLine("kha: unknown command " + line); break;
 			}

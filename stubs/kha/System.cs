@@ -44,7 +44,7 @@ namespace kha
 		{
 			public int id;
 			public haxe.lang.Function f;
-			public double next, period, end;
+			public double next, period, end, pausedAt = -1;
 		}
 
 		static readonly List<Task> tasks = new List<Task>();
@@ -67,6 +67,19 @@ namespace kha
 
 		public static void removeTimeTask(int id) { tasks.RemoveAll(t => t.id == id); }
 
+		// A paused task does not run; on resume its next run and its end move later by the time it was paused.
+		public static void pauseTimeTask(int id, bool paused)
+		{
+			foreach (Task t in tasks)
+			{
+				if (t.id != id || paused == t.pausedAt >= 0) continue;
+				if (paused) { t.pausedAt = time(); continue; }
+				t.next += time() - t.pausedAt;
+				t.end += time() - t.pausedAt;
+				t.pausedAt = -1;
+			}
+		}
+
 		// Runs f at the start of the next frame (finished loads, HTTP answers).
 		internal static void later(Action f) { pending.Add(f); }
 
@@ -82,7 +95,7 @@ namespace kha
 			while (true)
 			{
 				Task due = null;
-				foreach (Task t in tasks) if (t.next <= now && (due == null || t.next < due.next)) due = t;
+				foreach (Task t in tasks) if (t.pausedAt < 0 && t.next <= now && (due == null || t.next < due.next)) due = t;
 				if (due == null) break;
 				if (due.next > due.end + 1e-9) { tasks.Remove(due); continue; }
 				if (due.period > 0) due.next += due.period; else tasks.Remove(due);

@@ -51,6 +51,11 @@ namespace StoryPublish.Tests
             return frame.Any(l => l.StartsWith("text \"Narrator: " + text + "\" 55 "));
         }
 
+        static bool Plays(List<string> frame, string sound)
+        {
+            return frame.Any(l => l.StartsWith("sound " + sound + " "));
+        }
+
         [Fact]
         public void BackgroundVideoIsDrawnBehindTheSceneAndVideoInItsBox()
         {
@@ -167,7 +172,9 @@ namespace StoryPublish.Tests
             Assert.True(Says(frames[0], "Welcome, traveller!"));
             Assert.Contains("image images/narrator.png 4 484 42 42", frames[0]);
             Assert.True(Says(frames[119], "Welcome, traveller!"));
+            Assert.True(Plays(frames[117], "Speech/Hello.wav"));
             Assert.True(Says(frames[121], "Now a beep."));
+            Assert.False(Plays(frames[121], "Speech/Hello.wav"));
         }
 
         [Fact]
@@ -175,8 +182,20 @@ namespace StoryPublish.Tests
         {
             // sounds/beep.wav lasts 1 s; then the clip is shown alone
             List<List<string>> frames = Frames();
+            Assert.True(Plays(frames[178], "sounds/beep.wav"));
             Assert.True(Says(frames[178], "Now a beep."));
             Assert.Equal(new[] { "video videos/clip.mp4 400 0 200 150" }, frames[182].Where(l => !l.StartsWith("opacity")));
+        }
+
+        [Fact]
+        public void LoopingSoundDoesNotHoldTheSequenceAndPlaysUntilSoundStop()
+        {
+            // a click on Pop loops the 1 s beep ("Wait while playing" too) and then speaks; a click on Pulse stops it
+            List<List<string>> frames = RawFrames("wait 6\nclick 640 300\n" + string.Concat(Enumerable.Repeat("frame\n", 100)) + "click 400 300\nframe\n");
+            int last = frames.Count - 1;
+            Assert.True(Says(frames[0], "The beep goes on."));
+            Assert.True(Plays(frames[last - 1], "sounds/beep.wav"));
+            Assert.False(Plays(frames[last], "sounds/beep.wav"));
         }
 
         [Fact]

@@ -49,7 +49,7 @@ namespace haxe.root
             {
                 player.showOnlySprite.render(g);
             }
-            else if (player != null && player.scene != null)
+            else if (player != null)
             {
                 renderSceneAndOverlays(g);
             }
@@ -65,7 +65,7 @@ namespace haxe.root
                 player.scene.render(g, z);
             }
             player.overlay.toClass().render(g);
-            if (gui.DialogueOverlay.instance != null) gui.DialogueOverlay.instance.render(g);
+            gui.DialogueOverlay.instance.render(g);
         }
 
         // The menus, once the story is loaded (IcmlParser.initStories): the achievements overview (stories with

@@ -530,6 +530,7 @@ public class IcmlParser : global::haxe.lang.HxObject {
 		global::icml.Player player = global::haxe.root.StoryPublish.instance.players[0] = new global::icml.Player(0);
 		player.init();
 		global::icml.Player.set_current(player);
+		global::haxe.root.StoryPublish.instance.initMenus();
 		this.startGame();
 	}
 	

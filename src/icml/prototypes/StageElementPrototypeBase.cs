@@ -117,6 +117,12 @@ namespace icml.prototypes
 				case "DragDrop": return new telledex.DragDrop(prototype);
 				case "MultipleChoice": return new telledex.MultipleChoice(prototype);
 				case "Achievement": return new telledex.Achievement(prototype);
+				case "MelsaTraAGet1": return new telledex.melsaTra.MelsaTraAGet1(prototype);
+				case "MelsaTraAGet2": return new telledex.melsaTra.MelsaTraAGet2(prototype);
+				case "MelsaTraSpracheLevel1": return new telledex.melsaTra.MelsaTraSpracheLevel1(prototype);
+				case "MelsaTraSpracheLevel2": return new telledex.melsaTra.MelsaTraSpracheLevel2(prototype);
+				case "MelsaTraSpracheLevel3": return new telledex.melsaTra.MelsaTraSpracheLevel3(prototype);
+				case "Kategoriememory": return new telledex.melsaTra.memory.Kategoriememory(prototype);
 				// later issues add here: the MelsaTra games
 			}
 			throw haxe.lang.HaxeException.wrap("Unknown stage element type " + prototype.get_type() + " of " + prototype.get_name() + ".");

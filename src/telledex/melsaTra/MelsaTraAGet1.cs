@@ -31,7 +31,7 @@ namespace telledex.melsaTra {
 		}
 		
 		
-		public static object __hx_create(Array arr) {
+		public static object __hx_create(global::haxe.root.Array arr) {
 			return new telledex.melsaTra.MelsaTraAGet1Vehicle(((double) (global::haxe.lang.Runtime.toDouble(arr[0])) ), ((telledex.melsaTra.MelsaTraAGet1Junction) (arr[1]) ), ((telledex.melsaTra.MelsaTraAGet1City) (arr[2]) ));
 		}
 
@@ -397,7 +397,7 @@ namespace telledex.melsaTra {
 		}
 		
 		
-		public override object __hx_invokeField(string field, int hash, Array dynargs) {
+		public override object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs) {
 			switch (hash) {
 				case 2068637909:
 				{
@@ -486,7 +486,7 @@ namespace telledex.melsaTra {
 		}
 		
 		
-		public new static object __hx_create(Array arr) {
+		public new static object __hx_create(global::haxe.root.Array arr) {
 			return new telledex.melsaTra.MelsaTraAGet1Bike(((double) (global::haxe.lang.Runtime.toDouble(arr[0])) ), ((telledex.melsaTra.MelsaTraAGet1Junction) (arr[1]) ), ((telledex.melsaTra.MelsaTraAGet1City) (arr[2]) ));
 		}
 		
@@ -540,7 +540,7 @@ namespace telledex.melsaTra {
 		}
 		
 		
-		public new static object __hx_create(Array arr) {
+		public new static object __hx_create(global::haxe.root.Array arr) {
 			return new telledex.melsaTra.MelsaTraAGet1Car(((double) (global::haxe.lang.Runtime.toDouble(arr[0])) ), ((telledex.melsaTra.MelsaTraAGet1Junction) (arr[1]) ), ((telledex.melsaTra.MelsaTraAGet1City) (arr[2]) ));
 		}
 		
@@ -757,7 +757,7 @@ namespace telledex.melsaTra {
 		}
 		
 		
-		public static object __hx_create(Array arr) {
+		public static object __hx_create(global::haxe.root.Array arr) {
 			return new telledex.melsaTra.MelsaTraAGet1City(((double) (global::haxe.lang.Runtime.toDouble(arr[0])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[1])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[2])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[3])) ), ((int) (global::haxe.lang.Runtime.toInt(arr[4])) ), ((int) (global::haxe.lang.Runtime.toInt(arr[5])) ), ((int) (global::haxe.lang.Runtime.toInt(arr[6])) ));
 		}
 
@@ -1046,7 +1046,7 @@ namespace telledex.melsaTra {
 		}
 		
 		
-		public override object __hx_invokeField(string field, int hash, Array dynargs) {
+		public override object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs) {
 			switch (hash) {
 				case 117802505:
 				{
@@ -1113,5 +1113,94 @@ namespace telledex.melsaTra {
 		
 		public static readonly telledex.melsaTra.MelsaTraAGet1Direction West = new telledex.melsaTra.MelsaTraAGet1Direction(3);
 		
+	}
+}
+
+namespace telledex.melsaTra {
+	// The AGet1 traffic game: a city of "Rows" x "Columns" junctions ("One Way Streets" one-way streets) over the
+	// element's area, with "Vehicles" white vehicles, "Bikes" and "Cars" driving "Speed" px a frame while the game
+	// runs. Pressing on a vehicle triggers the stimulus named by "IsCorrect" when it breaks a rule (fails()), else the
+	// one named by "IsIncorrect".
+	public class MelsaTraAGet1 : telledex.melsaTra.MelsaTraGame {
+		public telledex.melsaTra.MelsaTraAGet1City city;
+		public global::haxe.root.Array<object> vehicles;
+
+		public MelsaTraAGet1(icml.prototypes.StageElementPrototype prototype) : base(prototype) {
+		}
+
+		public override void propertiesCheck() {
+			base.propertiesCheck();
+			defaultProperty("Rows", "4");
+			defaultProperty("Columns", "6");
+			defaultProperty("One Way Streets", "2");
+			defaultProperty("Vehicles", "4");
+			defaultProperty("Bikes", "2");
+			defaultProperty("Cars", "2");
+			defaultProperty("Speed", "1");
+		}
+
+		public override void init() {
+			base.init();
+			int rows = tools.PropertyHelper.getInt(properties, "Rows");
+			int cols = tools.PropertyHelper.getInt(properties, "Columns");
+			// the city's loop ends only when that many streets can be made one-way: at most the streets left
+			int streets = cols * (rows - 1) + (cols - 1) * rows;
+			int oneWay = System.Math.Min(tools.PropertyHelper.getInt(properties, "One Way Streets"), streets - (int)(streets * 0.05));
+			city = new telledex.melsaTra.MelsaTraAGet1City(_x, _y, _width, _height, rows, cols, oneWay);
+			// vehicles start at junctions that kept a street (a vehicle at a junction without streets cannot choose one)
+			global::haxe.root.Array<object> starts = new global::haxe.root.Array<object>();
+			for (int i = 0; i < cols; i++) {
+				for (int j = 0; j < rows; j++) {
+					telledex.melsaTra.MelsaTraAGet1Junction junction = (telledex.melsaTra.MelsaTraAGet1Junction)((global::haxe.root.Array<object>)city.junctions[i])[j];
+					if (junction.streets[0] != null || junction.streets[1] != null || junction.streets[2] != null || junction.streets[3] != null) {
+						starts.push(junction);
+					}
+				}
+			}
+			double speed = tools.PropertyHelper.getFloat(properties, "Speed");
+			vehicles = new global::haxe.root.Array<object>();
+			for (int kind = 0; kind < 3; kind++) {
+				int count = tools.PropertyHelper.getInt(properties, kind == 0 ? "Vehicles" : kind == 1 ? "Bikes" : "Cars");
+				for (int n = 0; n < count && starts.length > 0; n++) {
+					telledex.melsaTra.MelsaTraAGet1Junction start = (telledex.melsaTra.MelsaTraAGet1Junction)starts[tools.RandomNumberGenerator.instance.getMax(starts.length - 1)];
+					vehicles.push(kind == 0 ? new telledex.melsaTra.MelsaTraAGet1Vehicle(speed, start, city) : kind == 1 ? new telledex.melsaTra.MelsaTraAGet1Bike(speed, start, city) : new telledex.melsaTra.MelsaTraAGet1Car(speed, start, city));
+				}
+			}
+		}
+
+		public override void update() {
+			if (isRunning()) {
+				city.update();
+				for (int i = 0; i < vehicles.length; i++) {
+					((telledex.melsaTra.MelsaTraAGet1Vehicle)vehicles[i]).update();
+				}
+			}
+		}
+
+		public override void render(kha.graphics2.Graphics g) {
+			if (isActive()) {
+				city.draw(g);
+				for (int i = 0; i < vehicles.length; i++) {
+					((telledex.melsaTra.MelsaTraAGet1Vehicle)vehicles[i]).draw(g);
+				}
+			}
+		}
+
+		// a press on a vehicle (its 8x8 square, 2 px around) of the running game
+		public override void mouseDown(icml.Player player, int x, int y) {
+			if (!isRunning()) {
+				return;
+			}
+			for (int i = vehicles.length - 1; i >= 0; i--) {
+				telledex.melsaTra.MelsaTraAGet1Vehicle vehicle = (telledex.melsaTra.MelsaTraAGet1Vehicle)vehicles[i];
+				if (System.Math.Abs(x - vehicle.x) <= 6 && System.Math.Abs(y - vehicle.y) <= 6) {
+					string stimulus = vehicle.fails() ? tools.CommonPropertyNames.STIMULUS_CORRECT : tools.CommonPropertyNames.STIMULUS_INCORRECT;
+					if (hasProperty(stimulus)) {
+						tools.PropertyHelper.getStimulus(properties, stimulus).trigger(player, this);
+					}
+					return;
+				}
+			}
+		}
 	}
 }
