@@ -25,9 +25,14 @@ namespace telledex
 			defaultProperty("Icon", "");
 		}
 
+		// made with its scene (whose room holds its icon and the overview's fonts): the overview lists it from then on
 		public override void init()
 		{
 			base.init();
+			if (gui.AchievementOverview.instance.findAchievement(name) == null)
+			{
+				gui.AchievementOverview.instance.addAchievement(this);
+			}
 			string path = getProperty("Icon").Replace("\\", "/");
 			icon = path == "" ? null : haxe.root.Loader.the.getImage(path);
 		}

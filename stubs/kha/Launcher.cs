@@ -22,6 +22,7 @@ namespace kha
 			string line;
 			while ((line = Console.ReadLine()) != null)
 				if (!command(line)) break;
+			foreach (haxe.lang.Function f in System.shutdownListeners) f.__hx_invoke0_o();
 			return 0;
 		}
 

@@ -1,4 +1,4 @@
-// Stands in for the Kha engine: kha.network (HTTP requests through System.Net.Http; no game server session).
+// Stands in for the Kha engine: kha.network (HTTP requests through System.Net.Http; the game server session of stubs/gameserver).
 using System;
 using System.Net.Http;
 using System.Text;
@@ -51,12 +51,22 @@ namespace kha.network
 		}
 	}
 
-	// There is no game server: the(), the current multiplayer session, is null (single player).
+	// the(), the current multiplayer session: the game-server stand-in's (stubs/gameserver) once a game is created;
+	// null before, and in a single-player story.
 	public class Session
 	{
-		public static Session the() { return null; }
+		internal static Session current;
+		readonly kha.network.Client me;
 
-		public kha.network.Client get_me() { return null; }
+		internal Session(kha.network.Client me) { this.me = me; }
+
+		public static Session the() { return current; }
+
+		public kha.network.Client get_me() { return me; }
+
+		// A call of a Sync class's @:sync method: the game server runs it (its _remotely twin) on every client of the
+		// game. This program is the stand-in's one client, so it runs here at once.
+		public void sync(Action call) { call(); }
 	}
 
 	// Marks classes whose calls a session would synchronise.

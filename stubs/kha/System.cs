@@ -15,6 +15,11 @@ namespace kha
 		// listener(framebuffer) is called each frame.
 		public static void notifyOnRender(haxe.lang.Function listener) { renderListeners.Add(listener); }
 
+		// listener() is called once when the program ends (quit or end of input).
+		public static void notifyOnShutdown(haxe.lang.Function listener) { shutdownListeners.Add(listener); }
+
+		internal static readonly List<haxe.lang.Function> shutdownListeners = new List<haxe.lang.Function>();
+
 		// There is no window to resize.
 		public static void changeResolution(int width, int height) { }
 

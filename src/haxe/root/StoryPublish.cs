@@ -22,6 +22,7 @@ namespace haxe.root
             gameTimer = new telledex.HardCodedTimer("GameTimer", default(haxe.lang.Null<double>), default(haxe.lang.Null<bool>), default(haxe.lang.Null<bool>));
             gameTimer.init();
             kha.System.notifyOnRender(new Callback());
+            kha.System.notifyOnShutdown(new haxe.lang.Closure(this, "shutdown", 0));
             kha.Scheduler.addTimeTask(new Callback(), 0, new haxe.lang.Null<double>(1 / 60.0, true), default(haxe.lang.Null<double>));
             kha.input.Mouse.get(0).notify(new Callback(0), new Callback(1), new Callback(), null);
             kha.input.Keyboard.get(0).notify(new Callback(), null);
@@ -56,6 +57,12 @@ namespace haxe.root
             g.end();
         }
 
+        // Log lines of the last scene are written when the program ends.
+        public virtual void shutdown()
+        {
+            if (icml.Icml.instance != null && icml.Icml.instance.storyStorage != null) icml.Icml.instance.storyStorage.logCommitAllNoResponse();
+        }
+
         public virtual void renderSceneAndOverlays(kha.graphics2.Graphics g)
         {
             icml.Player player = icml.Player.get_current();
@@ -68,8 +75,8 @@ namespace haxe.root
             gui.DialogueOverlay.instance.render(g);
         }
 
-        // The menus, once the story is loaded (IcmlParser.initStories): the achievements overview (stories with
-        // achievements: filled with the story's Achievement elements, reached from the main menu) and the main menu (ESC).
+        // The menus, once the story is parsed (IcmlParser.initStories): the achievements overview (stories with
+        // achievements; the Achievement elements add themselves; reached from the main menu) and the main menu (ESC).
         public virtual void initMenus()
         {
             haxe.root.Array<object> menuItems = new haxe.root.Array<object>();
@@ -77,15 +84,6 @@ namespace haxe.root
             {
                 gui.AchievementOverview.initInstance();
                 observer.EventManager.instance.registerObserver(gui.AchievementOverview.instance);
-                object prototypes = icml.Icml.instance.elementPrototypes.iterator();
-                while (haxe.lang.Runtime.toBool(haxe.lang.Runtime.callField(prototypes, "hasNext", 407283053, null)))
-                {
-                    icml.prototypes.StageElementPrototype prototype = (icml.prototypes.StageElementPrototype)haxe.lang.Runtime.callField(prototypes, "next", 1224901875, null);
-                    if (prototype.get_type() == "Achievement")
-                    {
-                        gui.AchievementOverview.instance.addAchievement((telledex.Achievement)prototype.createElement());
-                    }
-                }
                 menuItems.push(new haxe.lang.DynamicObject(new int[] { 1587288745, 1873743348 }, new object[] { new haxe.lang.Closure(gui.AchievementOverview.instance, "show", 1280496893), "Achievements" }, new int[0], new double[0]));
             }
             gui.MainMenu.initMainMenu(menuItems);

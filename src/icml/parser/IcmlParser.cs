@@ -463,7 +463,12 @@ public class IcmlParser : global::haxe.lang.HxObject {
 	
 	public bool preload;
 	
+	// the languages the story offers, the default one (the untranslated values) first: a multilingual story's
+	// stories.json "languages"
 	public global::haxe.root.Array<object> selectableLanguages = new global::haxe.root.Array<object>(new object[]{"default"});
+	
+	// the language the story was started in (an objectRef param's translation into it replaces its value)
+	public string language;
 	
 	public global::haxe.root.Array<object> persistentScenes = new global::haxe.root.Array<object>();
 	
@@ -487,7 +492,28 @@ public class IcmlParser : global::haxe.lang.HxObject {
 	}
 	
 	
+	// the main menu lists the languages until a click on one starts the story in it; meanwhile a player in an
+	// empty story shows the menu (initStories makes the story and its players)
+	public virtual void letUserSelectLanguage() {
+		this.selectableLanguages = (global::haxe.root.Array<object>) global::haxe.lang.Runtime.getField(this.stories, "languages", 1430179099, true);
+		global::haxe.root.Array<object> items = new global::haxe.root.Array<object>();
+		for (int i = 0; i < this.selectableLanguages.length; i++) {
+			string name = global::haxe.lang.Runtime.toString(this.selectableLanguages[i]);
+			items.push(new global::haxe.lang.DynamicObject(new int[]{1587288745, 1873743348}, new object[]{new global::icml.parser.IcmlParser___hx_ctor_icml_parser_IcmlParser_154__Fun(new global::haxe.lang.Closure(this, "initStories", 2098814563), name), name}, new int[0], new double[0]));
+		}
+		global::gui.MainMenu.initMainMenu(items);
+		new global::icml.Icml();
+		global::icml.Scene.dummyScene = new global::icml.Scene(null);
+		global::haxe.root.StoryPublish.instance.players = new global::icml.Player[]{new global::icml.Player(0)};
+		global::icml.Player player = global::haxe.root.StoryPublish.instance.players[0];
+		player.init();
+		global::icml.Player.set_current(player);
+		global::gui.MainMenu.openMenu(player);
+	}
+	
+	
 	public virtual void initStories(string language) {
+		this.language = language;
 		string file = global::haxe.lang.Runtime.toString(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(this.stories, "stories", 1152315283, true)) )[0]);
 		string text = global::haxe.root.Loader.the.getBlob(file).toString();
 		global::haxe.root.Xml root = global::haxe.root.Xml.parse(text).firstElement();
@@ -561,6 +587,10 @@ public class IcmlParser : global::haxe.lang.HxObject {
 			}
 			
 			this.findAssets(child, room);
+			if (child.nodeName == "objectRef" && child.@get("type") == "Achievement") {
+				this.addFont("Liberation Sans", 0, true, false, room);   // the achievements overview's title font
+			}
+			
 			if (child.nodeName == "action" && child.@get("type") == "SpeechAct") {
 				global::icml.parser.IcmlParser.addAsset(room, "sound", "Speech/" + (child.@get("name") ?? child.@get("nameID")) + ".wav");
 			}
@@ -599,6 +629,15 @@ public class IcmlParser : global::haxe.lang.HxObject {
 		global::icml.Scene startScene = global::icml.Icml.instance.getScene(global::icml.Icml.instance.scenario.startScene);
 		if (this.storyStatus != null) {
 			new global::icml.parser.IcmlParser_startGame_198__Fun(this).__hx_invoke0_o();
+		}
+		
+		// a multiplayer story starts in the lobby: every seat gets its player, the game server gathers the players
+		if (!object.ReferenceEquals(global::icml.Icml.instance.mode, global::icml.GameMode.Singleplayer)) {
+			for (int i = 1; i < global::haxe.root.StoryPublish.instance.players.Length; i++) {
+				(global::haxe.root.StoryPublish.instance.players[i] = new global::icml.Player(i)).init();
+			}
+			global::icml.Icml.instance.storyStorage.createGame(global::icml.Icml.instance.storyName, null);
+			return;
 		}
 		
 		new global::icml.parser.IcmlParser_startGame_201__Fun(startScene).__hx_invoke0_o();

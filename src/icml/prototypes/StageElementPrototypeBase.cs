@@ -78,6 +78,7 @@ namespace icml.prototypes
 						translations.set(paramName, new haxe.ds.StringMap<object>());
 					}
 					((haxe.ds.StringMap<object>)translations.get(paramName).value).set(translation.get("language"), translation.get("value"));
+					if (translation.get("language") == icml.parser.IcmlParser.instance.language) properties.set(paramName, translation.get("value"));
 				}
 			}
 			haxe.root.Array<object> tags = new haxe.root.Array<object>();
@@ -123,6 +124,9 @@ namespace icml.prototypes
 				case "MelsaTraSpracheLevel2": return new telledex.melsaTra.MelsaTraSpracheLevel2(prototype);
 				case "MelsaTraSpracheLevel3": return new telledex.melsaTra.MelsaTraSpracheLevel3(prototype);
 				case "Kategoriememory": return new telledex.melsaTra.memory.Kategoriememory(prototype);
+				case "Biografie": return new telledex.melsaTra.biografie.Biografie(prototype);
+				case "Querdenken": return new telledex.melsaTra.querdenken.Querdenken(prototype);
+				case "Stadtplan": return new telledex.melsaTra.stadtplan.Stadtplan(prototype);
 				// later issues add here: the MelsaTra games
 			}
 			throw haxe.lang.HaxeException.wrap("Unknown stage element type " + prototype.get_type() + " of " + prototype.get_name() + ".");

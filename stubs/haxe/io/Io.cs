@@ -1,4 +1,4 @@
-// Stands in for the Haxe 3 C# runtime: haxe.io.Bytes, Input, BytesInput and Path.
+// Stands in for the Haxe 3 C# runtime: haxe.io.Bytes, Input, BytesInput, Output, BytesOutput and Path.
 using haxe.lang;
 
 namespace haxe.io
@@ -42,6 +42,20 @@ namespace haxe.io
 	}
 
 	public class Eof : System.Exception { }
+
+	public class Output : HxObject
+	{
+		public virtual void write(Bytes s) { throw HaxeException.wrap("Not implemented"); }
+	}
+
+	public class BytesOutput : Output
+	{
+		readonly System.IO.MemoryStream m = new System.IO.MemoryStream();
+
+		public override void write(Bytes s) { m.Write(s.b, 0, s.length); }
+
+		public Bytes getBytes() { return Bytes.ofData(m.ToArray()); }
+	}
 
 	public class BytesInput : Input
 	{

@@ -26,7 +26,7 @@ namespace haxe.lang
 			foreach (string s in new[] { "fileName", "lineNumber", "className", "methodName", "customParams", "key", "value", "description",
 				"bucketId", "bucketType", "query", "update", "sceneName", "objectName", "stimulusName", "name", "type", "text", "font", "files",
 				"from", "to", "char", "x", "y", "start", "end", "style", "color", "total", "horizontal", "vertical", "blockingAction", "blockedSequence",
-				"object", "sync", "width", "height" }) hash(s);
+				"object", "sync", "width", "height", "image_hash" }) hash(s);
 		}
 
 		public static string fieldName(int h)

@@ -114,6 +114,13 @@ namespace haxe.root
 			return new Array<T>(a);
 		}
 
+		public Array<T> filter(Function f)
+		{
+			Array<T> a = new Array<T>();
+			for (int i = 0; i < length; i++) if (Runtime.toBool(f.__hx_invoke1_o(0, __a[i]))) a.push(__a[i]);
+			return a;
+		}
+
 		public Array<T> copy()
 		{
 			return slice(0, default(Null<int>));

@@ -107,7 +107,7 @@ namespace telledex.melsaTra.querdenken {
               #line 71 "src/stages/trailmakingtest/indipenncnc3/Form.hx"
               if (this.marked) {
                 #line 73 "src/stages/trailmakingtest/indipenncnc3/Form.hx"
-                g.drawScaledImage(global::telledex.melsaTra.querdenken.Form.marker,  (  ( this.x -  (  (  ( global::telledex.melsaTra.querdenken.Form.marker.get_width() -  this.image.get_width() )) / 2.0 ) ) ), this.y -  (  (  ( global::telledex.melsaTra.querdenken.Form.marker.get_width() -  this.image.get_width() )) / 2.0 ) ,  ((int) (global::telledex.melsaTra.querdenken.Form.marker.get_width()) ) ,  ((int) (global::telledex.melsaTra.querdenken.Form.marker.get_height()) ) );
+                g.drawScaledImage(global::telledex.melsaTra.querdenken.Form.marker,  (  ( this.x -  (  (  ( global::telledex.melsaTra.querdenken.Form.marker.get_width() -  this.image.get_width() )) / 2.0 ) ) ), this.y -  (  (  ( global::telledex.melsaTra.querdenken.Form.marker.get_height() -  this.image.get_height() )) / 2.0 ) ,  ((int) (global::telledex.melsaTra.querdenken.Form.marker.get_width()) ) ,  ((int) (global::telledex.melsaTra.querdenken.Form.marker.get_height()) ) );
               }
               
               #line 76 "src/stages/trailmakingtest/indipenncnc3/Form.hx"
@@ -131,7 +131,7 @@ namespace telledex.melsaTra.querdenken {
               #line 94 "src/stages/trailmakingtest/indipenncnc3/Form.hx"
               if (this.marked) {
                 #line 96 "src/stages/trailmakingtest/indipenncnc3/Form.hx"
-                g.drawScaledImage(global::telledex.melsaTra.querdenken.Form.marker,  (  ( this.x -  (  (  ( global::telledex.melsaTra.querdenken.Form.marker.get_width() -  this.image.get_width() )) / 2.0 ) ) ), this.y -  (  (  ( global::telledex.melsaTra.querdenken.Form.marker.get_width() -  this.image.get_width() )) / 2.0 ) ,  ((int) (global::telledex.melsaTra.querdenken.Form.marker.get_width()) ) ,  ((int) (global::telledex.melsaTra.querdenken.Form.marker.get_height()) ) );
+                g.drawScaledImage(global::telledex.melsaTra.querdenken.Form.marker,  (  ( this.x -  (  (  ( global::telledex.melsaTra.querdenken.Form.marker.get_width() -  this.image.get_width() )) / 2.0 ) ) ), this.y -  (  (  ( global::telledex.melsaTra.querdenken.Form.marker.get_height() -  this.image.get_height() )) / 2.0 ) ,  ((int) (global::telledex.melsaTra.querdenken.Form.marker.get_width()) ) ,  ((int) (global::telledex.melsaTra.querdenken.Form.marker.get_height()) ) );
               }
               
               #line 99 "src/stages/trailmakingtest/indipenncnc3/Form.hx"

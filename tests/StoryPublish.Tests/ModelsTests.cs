@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace StoryPublish.Tests
+{
+    // The adaptive models: learning, player and narrative model, the free scene choice, seeded random numbers.
+    public class ModelsTests
+    {
+        static string[] entered(string output)
+        {
+            return Regex.Matches(output, "enters scene (\\w+)\\.").Select(m => m.Groups[1].Value).ToArray();
+        }
+
+        // the story's event log (logLevel All) after a run
+        static string log(string story)
+        {
+            string storage = Path.Combine(Path.GetTempPath(), "storypublish-" + Guid.NewGuid().ToString("N"));
+            StoryRun.Run(StoryRun.Story(story), "wait 5\n", storage);
+            return File.ReadAllText(Directory.GetFiles(storage, "log_*.log").Single());
+        }
+
+        [Fact]
+        public void RandomContainerEntersEachOfItsScenes()
+        {
+            string[] scenes = entered(StoryRun.Run(StoryRun.Story("models-random"), "wait 30\n"));
+            string[] thrown = scenes.Where(s => s == "One" || s == "Two" || s == "Three").ToArray();
+            Assert.Equal(30, thrown.Length);
+            Assert.Equal(3, thrown.Distinct().Count());
+        }
+
+        [Fact]
+        public void UpdateLearnerModelChangesWhereTheFreeTransitionGoes()
+        {
+            // skills read from the ICML: mul (0.8) is known best; MulTask moves add to 0.6 and mul to 0.4
+            Assert.Equal(new[] { "Hub", "MulTask", "Hub", "AddTask" }, entered(StoryRun.Run(StoryRun.Story("models-learning"), "wait 5\n")).Skip(1).ToArray());
+        }
+
+        [Fact]
+        public void LearnerModelChangesAreLogged()
+        {
+            string text = log("models-learning");
+            string afterMulTask = text.Substring(text.IndexOf("SceneChanged\tMulTask"));
+            Assert.Equal(2, Regex.Matches(afterMulTask, "\tLearnerModelChanged\truntimeModels.learningModel.Skill").Count);
+            Assert.Equal(2, Regex.Matches(text, "\tLearnerModelChanged\t").Count);
+        }
+
+        [Fact]
+        public void UpdatePlayerModelChangesWhereTheFreeTransitionGoes()
+        {
+            string[] scenes = entered(StoryRun.Run(StoryRun.Story("models-player"), "wait 5\n"));
+            Assert.Equal(new[] { "Hub", "Achieve", "Hub", "Explore" }, scenes.Skip(1).Take(4).ToArray());
+        }
+
+        [Fact]
+        public void PlayerModelChangesAreLoggedAndTheNarrativeModelFitsTheScene()
+        {
+            // Explore's free transitions: Normal fits the Hero's Journey model (all 0), Call (SM_HJ_02 at 100) does not
+            string text = log("models-player");
+            Assert.Equal(2, Regex.Matches(text, "\tPlayerModelChanged\truntimeModels.playerModel.PlayerAttributeValue").Count);
+            Assert.Contains("SceneChanged\tNormal", text);
+            Assert.DoesNotContain("SceneChanged\tCall", text);
+        }
+
+        [Fact]
+        public void SeededRandomNumbersRepeatAndStayInRange()
+        {
+            tools.RandomNumberGenerator first = new tools.RandomNumberGenerator(), second = new tools.RandomNumberGenerator();
+            first.init(4711);
+            second.init(4711);
+            int[] a = Enumerable.Range(0, 1000).Select(i => first.getMax(2)).ToArray();
+            int[] b = Enumerable.Range(0, 1000).Select(i => second.getMax(2)).ToArray();
+            Assert.Equal(a, b);
+            Assert.Equal(new[] { 0, 1, 2 }, a.Distinct().OrderBy(x => x));
+            Assert.All(Enumerable.Range(0, 1000).Select(i => first.getMinMax(5, 7)), x => Assert.InRange(x, 5, 7));
+        }
+
+        [Fact]
+        public void SelectionsTakeTheSceneTaggedWithTheirVariables()
+        {
+            // Difficulty selection: Easy, then Hard after Difficulty is set to "hard"; Task selection on Group A and
+            // domain language: TaskA2; MathTaskSelection on Difficulty: MathHard
+            Assert.Equal(new[] { "Level", "Easy", "Hard", "Tasks", "TaskA2", "Math", "MathHard" }, entered(StoryRun.Run(StoryRun.Story("models-selection"), "wait 5\n")).Skip(1).ToArray());
+        }
+    }
+}
