@@ -14,12 +14,12 @@ namespace StoryPublish.Tests
             return Regex.Matches(output, "enters scene (\\w+)\\.").Select(m => m.Groups[1].Value).ToArray();
         }
 
-        // the story's event log (logLevel All) after a run
-        static string log(string story)
+        // a run's output and the story's event log (logLevel All)
+        static (string output, string log) run(string story)
         {
             string storage = Path.Combine(Path.GetTempPath(), "storypublish-" + Guid.NewGuid().ToString("N"));
-            StoryRun.Run(StoryRun.Story(story), "wait 5\n", storage);
-            return File.ReadAllText(Directory.GetFiles(storage, "log_*.log").Single());
+            string output = StoryRun.Run(StoryRun.Story(story), "wait 5\n", storage);
+            return (output, File.ReadAllText(Directory.GetFiles(storage, "log_*.log").Single()));
         }
 
         [Fact]
@@ -32,33 +32,22 @@ namespace StoryPublish.Tests
         }
 
         [Fact]
-        public void UpdateLearnerModelChangesWhereTheFreeTransitionGoes()
+        public void UpdateLearnerModelChangesWhereTheFreeTransitionGoesAndIsLogged()
         {
             // skills read from the ICML: mul (0.8) is known best; MulTask moves add to 0.6 and mul to 0.4
-            Assert.Equal(new[] { "Hub", "MulTask", "Hub", "AddTask" }, entered(StoryRun.Run(StoryRun.Story("models-learning"), "wait 5\n")).Skip(1).ToArray());
-        }
-
-        [Fact]
-        public void LearnerModelChangesAreLogged()
-        {
-            string text = log("models-learning");
+            var (output, text) = run("models-learning");
+            Assert.Equal(new[] { "Hub", "MulTask", "Hub", "AddTask" }, entered(output).Skip(1).ToArray());
             string afterMulTask = text.Substring(text.IndexOf("SceneChanged\tMulTask"));
             Assert.Equal(2, Regex.Matches(afterMulTask, "\tLearnerModelChanged\truntimeModels.learningModel.Skill").Count);
             Assert.Equal(2, Regex.Matches(text, "\tLearnerModelChanged\t").Count);
         }
 
         [Fact]
-        public void UpdatePlayerModelChangesWhereTheFreeTransitionGoes()
+        public void UpdatePlayerModelChangesWhereTheFreeTransitionGoesAndTheNarrativeModelFitsTheScene()
         {
-            string[] scenes = entered(StoryRun.Run(StoryRun.Story("models-player"), "wait 5\n"));
-            Assert.Equal(new[] { "Hub", "Achieve", "Hub", "Explore" }, scenes.Skip(1).Take(4).ToArray());
-        }
-
-        [Fact]
-        public void PlayerModelChangesAreLoggedAndTheNarrativeModelFitsTheScene()
-        {
+            var (output, text) = run("models-player");
+            Assert.Equal(new[] { "Hub", "Achieve", "Hub", "Explore" }, entered(output).Skip(1).Take(4).ToArray());
             // Explore's free transitions: Normal fits the Hero's Journey model (all 0), Call (SM_HJ_02 at 100) does not
-            string text = log("models-player");
             Assert.Equal(2, Regex.Matches(text, "\tPlayerModelChanged\truntimeModels.playerModel.PlayerAttributeValue").Count);
             Assert.Contains("SceneChanged\tNormal", text);
             Assert.DoesNotContain("SceneChanged\tCall", text);

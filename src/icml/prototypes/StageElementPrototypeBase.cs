@@ -127,7 +127,6 @@ namespace icml.prototypes
 				case "Biografie": return new telledex.melsaTra.biografie.Biografie(prototype);
 				case "Querdenken": return new telledex.melsaTra.querdenken.Querdenken(prototype);
 				case "Stadtplan": return new telledex.melsaTra.stadtplan.Stadtplan(prototype);
-				// later issues add here: the MelsaTra games
 			}
 			throw haxe.lang.HaxeException.wrap("Unknown stage element type " + prototype.get_type() + " of " + prototype.get_name() + ".");
 		}
