@@ -613,12 +613,16 @@ public class IcmlParser : global::haxe.lang.HxObject {
 			}
 			else {
 				string[] parts = value.Split('#');
+				string family = "Liberation Sans";   // the default font of PropertyHelper.getTextAndFont
 				for (int i = parts.Length - 1; i >= 2; i--) {
 					if (global::haxe.root.Std.parseFloat(parts[i].Replace(",", ".")) > 0 && parts[i - 1] != "") {
 						string style = string.Join("#", parts, i, parts.Length - i).ToLowerInvariant();
-						this.addFont(parts[i - 1], 0, style.Contains("#bold"), style.Contains("#italic"), room);
+						this.addFont(family = parts[i - 1], 0, style.Contains("#bold"), style.Contains("#italic"), room);
 						break;
 					}
+				}
+				if (value.Contains("[b]") || value.Contains("[i]")) {   // the fonts of text markup (tools.TextWrapper)
+					this.addFont(family, 0, true, false, room); this.addFont(family, 0, false, true, room); this.addFont(family, 0, true, true, room);
 				}
 			}
 		}

@@ -2,9 +2,9 @@ namespace telledex.melsaTra.querdenken
 {
 	// Querdenken: the target boxes ("Target N Name", "Target N Image", "Target N Icon", "Target N Property" 1-3,
 	// "Target N Value", "Target N Same" true = "gleich" / false = "ungleich") stand in a column at the left; forms
-	// pass one by one through the lane right of them, a random one of "Form N Image" (its three numbers "Form N
-	// Properties", e.g. "1,2,1") every "Form Interval" s, at "Speed" lane widths a second (right to left when
-	// "Inverted"), fading out at the lane's end. A form fits when, for every box, its numbered property equals the
+	// pass one by one through the middle of the lane right of them, "Form 1 Image", "Form 2 Image", ... in turn
+	// (each at its image's size, with its three numbers "Form N Properties", e.g. "1,2,1"), one every "Form
+	// Interval" s, at "Speed" lane widths a second (right to left when "Inverted"), fading out at the lane's end. A form fits when, for every box, its numbered property equals the
 	// box's value ("gleich") or differs from it ("ungleich"); the player marks (and unmarks) forms by clicking them.
 	// Each form leaving the lane counts to "Feedback Overall", a marked one that does not fit to "Feedback Wrong",
 	// an unmarked one that fits to "Feedback Missed"; "Feedback Accuracy" follows. Finishing the game writes
@@ -14,6 +14,8 @@ namespace telledex.melsaTra.querdenken
 		public haxe.root.Array<object> targets;
 		public haxe.root.Array<object> forms;
 		public bool inverted;
+		// forms shown so far
+		public int shown;
 		// seconds until the next form
 		public double next;
 
@@ -89,15 +91,16 @@ namespace telledex.melsaTra.querdenken
 				{
 					count++;
 				}
-				int n = tools.RandomNumberGenerator.instance.getMax(count - 1) + 1;
+				int n = shown++ % count + 1;
 				Form form = new Form(tools.PropertyHelper.getImage(properties, "Form " + n + " Image"));
 				string[] props = getProperty("Form " + n + " Properties").Split(',');
 				form.prop1 = int.Parse(props[0].Trim());
 				form.prop2 = int.Parse(props[1].Trim());
 				form.prop3 = int.Parse(props[2].Trim());
-				form.w = form.h = _height / 3;
+				form.w = form.image.get_width();
+				form.h = form.image.get_height();
 				form.x = inverted ? _x + _width - form.w : laneStart();
-				form.y = _y + _height / 3;
+				form.y = _y + (_height - form.h) / 2;
 				forms.push(form);
 			}
 			double step = tools.PropertyHelper.getFloat(properties, "Speed") * (_x + _width - laneStart()) / 60;
