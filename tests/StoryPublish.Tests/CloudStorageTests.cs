@@ -5,7 +5,6 @@ namespace StoryPublish.Tests
 {
 	// Job E8: tools.MelsaTraCloudStorage against the cloud storage stand-in (stubs/cloudserver); the answers arrive at
 	// the next frame of the in-process Kha stand-in.
-	[Collection("kha clock")]
 	public class CloudStorageTests
 	{
 		sealed class Answer : haxe.lang.Function

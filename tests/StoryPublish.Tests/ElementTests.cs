@@ -55,6 +55,14 @@ namespace StoryPublish.Tests
         }
 
         [Fact]
+        public void ElementsAreDrawnByTheirLayer()
+        {
+            // Top (z 1) is listed before Frame (z 0) but drawn after it
+            string[] frame = Frames(StoryRun.Run(StoryRun.Story("elements-images"), "wait 1\nframe\n"))[0];
+            Assert.Equal("subimage images/plain.png 0 0 16 8 80 60 40 30", frame.Last(l => l.StartsWith("subimage")));
+        }
+
+        [Fact]
         public void TimerElementCountsAsAVariable()
         {
             // the click hides the button only when the timer "Clock" shows at least 2 seconds

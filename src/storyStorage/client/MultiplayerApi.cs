@@ -2,26 +2,20 @@ using haxe.lang;
 
 namespace storyStorage.client
 {
-	// Multiplayer games run through the game server's session (kha.network.Session). Without one every call is
-	// answered with an error.
+	// The game server's lobby calls (StoryStorageClient.createGame / waitingForGameStart). The game server is the
+	// stand-in of stubs/gameserver, reached in this process; url names no server.
 	public class MultiplayerApi : HxObject
 	{
+		// callback(response): {error: null} when the game is created, else {error: message}
 		public virtual void createGame(string url, string userName, string gameName, string storyName, string fileHash, int numberOfPlayers, Function callback)
 		{
-			this.answer(callback);
+			global::gameserver.GameServer.createGame(userName, numberOfPlayers, callback);
 		}
 
+		// callback(response), called until the game starts: {error, update: {pings, joined, readyChanged, left}}, then null
 		public virtual void waitingForStart(Function callback)
 		{
-			this.answer(callback);
-		}
-
-		public virtual void answer(Function callback)
-		{
-			if (kha.network.Session.the() == null)
-			{
-				callback.__hx_invoke1_o(0.0, new DynamicObject(new int[] { 1932118984 }, new object[] { "No game server." }, new int[] { }, new double[] { }));
-			}
+			global::gameserver.GameServer.waitingForStart(callback);
 		}
 	}
 }
