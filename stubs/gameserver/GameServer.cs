@@ -1,104 +1,107 @@
-// Stands in for the multiplayer game server that storyStorage.client.MultiplayerApi and kha.network.Session reach (in-process, one game, no network).
+// Stands in for the multiplayer game server that storyStorage.client.MultiplayerApi calls over HTTP.
 using System;
-using haxe.lang;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
 
 namespace gameserver
 {
-	// The program that creates the game takes seat 0 (named userName; no name: "Player 1"). The players named in the setting
-	// STORYPUBLISH_GAMESERVER (comma-separated) stand for other programs that join: on the simulated clock one of them
-	// takes a free seat each second, and a joined one is ready a second later. When every seat is taken and everyone
-	// who joined is ready, the game starts. The waiting callback gets what changed at the next frame and then each
-	// second, {error: null, update: {pings, joined (seat -> name), readyChanged (seats), left (seats)}}, and null when
-	// the game starts. Pings are 0 ms: every player is in this process. Nobody leaves.
-	public class GameServer : Function
+	// Serves on 127.0.0.1 at a free port, one game at a time; bodies and answers are JSON.
+	// POST /createGame {userName, gameName, storyName, fileHash, numberOfPlayers} -> {error: null, id: 0}: the creator
+	//   takes seat 0 (named userName; no name: "Player 1").
+	// POST /waitingForStart -> {error: null, update: {pings, joined: {"seat": name}, readyChanged: [seat], left: []}}
+	//   (what changed since the last answer), or null when the game starts.
+	// The lobby's clock is the creator's polls (its program polls once a second): each poll after the first is one
+	// second, in which the next of the joining players (the constructor's names, standing for other programs) takes a
+	// free seat, else the first joined player who is not ready gets ready, else, when every seat is taken, the game
+	// starts. Pings are 0 ms. Nobody leaves.
+	public class GameServer
 	{
-		public static GameServer game;
-
+		readonly string[] joining;
 		string[] names, reportedNames;
 		bool[] ready, reportedReady;
-		string[] remote;
-		int nextRemote, task;
-		Function waiting;
+		int nextJoining, polls;
+		HttpListener listener;
 
-		GameServer(string userName, int numberOfPlayers) : base(0, 0)
+		public GameServer(params string[] joining) { this.joining = joining; }
+
+		public int Start()
 		{
-			names = new string[numberOfPlayers];
-			reportedNames = new string[numberOfPlayers];
-			ready = new bool[numberOfPlayers];
-			reportedReady = new bool[numberOfPlayers];
-			names[0] = string.IsNullOrEmpty(userName) ? "Player 1" : userName;
-			remote = (Environment.GetEnvironmentVariable("STORYPUBLISH_GAMESERVER") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint) probe.LocalEndpoint).Port;
+			probe.Stop();
+			listener = new HttpListener();
+			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			listener.Start();
+			new Thread(Serve) { IsBackground = true }.Start();
+			return port;
 		}
 
-		// Accepts the game (answer {error: null} at the next frame) and makes this program's session, seat 0.
-		public static void createGame(string userName, int numberOfPlayers, Function callback)
-		{
-			game = new GameServer(userName, numberOfPlayers);
-			kha.network.Session.current = new kha.network.Session(new Seat(0));
-			game.task = kha.Scheduler.addTimeTask(game, 1, new Null<double>(1, true), default(Null<double>));
-			kha.Scheduler.later(() => callback.__hx_invoke1_o(0.0, answer(null)));
-		}
+		public void Stop() { listener.Close(); }
 
-		public static void waitingForStart(Function callback)
+		void Serve()
 		{
-			game.waiting = callback;
-			kha.Scheduler.later(game.report);
-		}
-
-		// one second of the server: a player joins, or one gets ready, or the game starts
-		public override object __hx_invoke0_o()
-		{
-			if (waiting == null) return null;
-			int free = Array.IndexOf(names, null);
-			int unready = -1;
-			for (int seat = names.Length - 1; seat > 0; seat--) if (names[seat] != null && !ready[seat]) unready = seat;
-			if (free >= 0 && nextRemote < remote.Length) names[free] = remote[nextRemote++];
-			else if (unready >= 0) ready[unready] = true;
-			else if (free < 0)
+			while (listener.IsListening)
 			{
-				kha.Scheduler.removeTimeTask(task);
-				waiting.__hx_invoke1_o(0.0, null);
-				return null;
+				HttpListenerContext context;
+				try { context = listener.GetContext(); }
+				catch (HttpListenerException) { return; }
+				catch (ObjectDisposedException) { return; }
+				string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+				object answer;
+				context.Response.StatusCode = 200;
+				lock (this)
+				{
+					if (context.Request.Url.AbsolutePath == "/createGame") answer = CreateGame(JsonDocument.Parse(body).RootElement);
+					else if (context.Request.Url.AbsolutePath == "/waitingForStart" && names != null) answer = WaitingForStart();
+					else { answer = new { error = "no such call" }; context.Response.StatusCode = 404; }
+				}
+				byte[] bytes = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(answer));
+				context.Response.ContentType = "application/json";
+				context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+				context.Response.Close();
 			}
-			report();
-			return null;
 		}
 
-		void report()
+		object CreateGame(JsonElement game)
 		{
-			haxe.root.Array<int> pings = new haxe.root.Array<int>(), readyChanged = new haxe.root.Array<int>();
-			haxe.ds.IntMap<object> joined = new haxe.ds.IntMap<object>();
+			int seats = game.GetProperty("numberOfPlayers").GetInt32();
+			string userName = game.GetProperty("userName").GetString();
+			names = new string[seats];
+			reportedNames = new string[seats];
+			ready = new bool[seats];
+			reportedReady = new bool[seats];
+			names[0] = string.IsNullOrEmpty(userName) ? "Player 1" : userName;
+			nextJoining = polls = 0;
+			return new { error = (string) null, id = 0 };
+		}
+
+		object WaitingForStart()
+		{
+			if (polls++ > 0)
+			{
+				int free = Array.IndexOf(names, null);
+				int unready = -1;
+				for (int seat = names.Length - 1; seat > 0; seat--) if (names[seat] != null && !ready[seat]) unready = seat;
+				if (free >= 0 && nextJoining < joining.Length) names[free] = joining[nextJoining++];
+				else if (unready >= 0) ready[unready] = true;
+				else if (free < 0) return null;
+			}
+			Dictionary<string, string> joined = new Dictionary<string, string>();
+			List<int> readyChanged = new List<int>();
 			for (int seat = 0; seat < names.Length; seat++)
 			{
-				pings.push(0);
-				if (names[seat] != reportedNames[seat]) joined.set(seat, names[seat]);
-				if (ready[seat] != reportedReady[seat]) readyChanged.push(seat);
+				if (names[seat] != reportedNames[seat]) joined[seat.ToString()] = names[seat];
+				if (ready[seat] != reportedReady[seat]) readyChanged.Add(seat);
 			}
 			names.CopyTo(reportedNames, 0);
 			ready.CopyTo(reportedReady, 0);
-			waiting.__hx_invoke1_o(0.0, answer(new DynamicObject(new int[] { Runtime.hash("pings"), Runtime.hash("joined"), Runtime.hash("readyChanged"), Runtime.hash("left") },
-				new object[] { pings, joined, readyChanged, new haxe.root.Array<int>() }, new int[0], new double[0])));
-		}
-
-		static object answer(object update)
-		{
-			return new DynamicObject(new int[] { Runtime.hash("error"), Runtime.hash("update") }, new object[] { null, update }, new int[0], new double[0]);
-		}
-
-		// a player's end of the session; the other players have no program to send to or receive from
-		class Seat : HxObject, kha.network.Client
-		{
-			readonly int id;
-
-			public Seat(int id) { this.id = id; }
-
-			public int get_id() { return id; }
-
-			public void send(haxe.io.Bytes bytes, bool mandatory) { }
-
-			public void receive(Function receiver) { }
-
-			public void onClose(Function close) { }
+			return new { error = (string) null, update = new { pings = new int[names.Length], joined, readyChanged, left = new int[0] } };
 		}
 	}
 }

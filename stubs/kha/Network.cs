@@ -1,4 +1,4 @@
-// Stands in for the Kha engine: kha.network (HTTP requests through System.Net.Http; the game server session of stubs/gameserver).
+// Stands in for the Kha engine: kha.network (HTTP requests through System.Net.Http; the multiplayer Session).
 using System;
 using System.Net.Http;
 using System.Text;
@@ -51,22 +51,39 @@ namespace kha.network
 		}
 	}
 
-	// the(), the current multiplayer session: the game-server stand-in's (stubs/gameserver) once a game is created;
-	// null before, and in a single-player story.
+	// the(), the current multiplayer session: the one the program makes when the game server has accepted its game
+	// (storyStorage.client.MultiplayerApi); null before, and in a single-player story.
 	public class Session
 	{
-		internal static Session current;
+		static Session current;
 		readonly kha.network.Client me;
 
-		internal Session(kha.network.Client me) { this.me = me; }
+		// The session of a game in which this program holds seat `me`; it becomes the().
+		public Session(int me) { this.me = new LocalClient(me); current = this; }
 
 		public static Session the() { return current; }
 
 		public kha.network.Client get_me() { return me; }
 
-		// A call of a Sync class's @:sync method: the game server runs it (its _remotely twin) on every client of the
-		// game. This program is the stand-in's one client, so it runs here at once.
+		// A call of a Sync class's @:sync method: the game server would run it (its _remotely twin) on every client of
+		// the game. This session sends nothing to the server: the call runs here at once.
 		public void sync(Action call) { call(); }
+
+		// this program's end of the session; it sends to and receives from no other client
+		class LocalClient : haxe.lang.HxObject, kha.network.Client
+		{
+			readonly int id;
+
+			public LocalClient(int id) { this.id = id; }
+
+			public int get_id() { return id; }
+
+			public void send(haxe.io.Bytes bytes, bool mandatory) { }
+
+			public void receive(haxe.lang.Function receiver) { }
+
+			public void onClose(haxe.lang.Function close) { }
+		}
 	}
 
 	// Marks classes whose calls a session would synchronise.

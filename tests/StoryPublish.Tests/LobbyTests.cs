@@ -3,13 +3,23 @@ using Xunit;
 namespace StoryPublish.Tests
 {
     // The multiplayer lobby (issue 12): a story whose mode is not Singleplayer gathers its players through the game
-    // server (the stand-in: the remote players its setting names join one a second, each ready a second later).
+    // server (the stand-in: the players it is given join one a second, each ready a second later).
     public class LobbyTests
     {
         [Fact]
         public void TwoPlayerStoryShowsTheLobbyWithTheJoiningPlayerThenBothPlayersEnterTheStartScene()
         {
-            string output = StoryRun.Run(StoryRun.Story("lobby"), "wait 1.5\nframe\nwait 1\nframe\nwait 2\nframe\n", gameServer: "Bob");
+            var server = new gameserver.GameServer("Bob");
+            int port = server.Start();
+            string output;
+            try
+            {
+                output = StoryRun.Run(StoryRun.Story("lobby"), "wait 1.5\nframe\nwait 1\nframe\nwait 2\nframe\n", http: "127.0.0.1:" + port);
+            }
+            finally
+            {
+                server.Stop();
+            }
             string[] frames = output.Split("clear color=");
             Assert.Contains("text \"Waiting for players: Lobby\"", frames[1]);
             Assert.Contains("text \"1. Player 1  0 ms\"", frames[1]);
@@ -19,7 +29,7 @@ namespace StoryPublish.Tests
             Assert.DoesNotContain("enters scene Start", output.Substring(0, ready));
             Assert.Contains("Player 0 enters scene Start.", output.Substring(ready));
             Assert.Contains("Player 1 enters scene Start.", output.Substring(ready));
-            // the start scene's entry sequence ran (through the game server's session)
+            // the start scene's entry sequence ran (through the game's session)
             Assert.Contains("text \"started\"", frames[3]);
         }
     }

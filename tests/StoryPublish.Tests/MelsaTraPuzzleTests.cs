@@ -75,6 +75,21 @@ namespace StoryPublish.Tests
         }
 
         [Fact]
+        public void StadtplanPuzzleWithoutRotationsCountsCardsOfTheWrongShape()
+        {
+            // Puzzle2: gaps LR (0,1) and LD (0,2), their stacks at 560,0 and 560,160; a card let go off the map is put
+            // away, then each gap gets the other's card
+            string[][] f = Frames(Scene(8) + "frame\ndown 600 40\nup 700 400\nframe\ndown 600 200\nup 240 80\ndown 600 40\nup 400 40\n" + Check);
+            Assert.Contains("fillrect 666.67 53.33 53.33 53.33 color=ffa0a0a0", f[0]);
+            Assert.Contains("fillrect 613.33 266.67 53.33 53.33 color=ffa0a0a0", f[0]);
+            Assert.DoesNotContain(f[0], l => l.StartsWith("image images/rotator.png"));
+            Assert.Equal(f[0], f[1]);
+            Assert.Contains("fillrect 213.33 106.67 53.33 53.33 color=ffa0a0a0", f[2]);
+            Assert.Contains("rect 320 0 160 160 strength=2 color=ffffffff", f[2]);
+            Assert.Equal("solved qmissed0 gaps2 gacc0", Shown(f[2]));
+        }
+
+        [Fact]
         public void StadtplanTargetsGivenToTheCardsCountTheRightOnes()
         {
             // target 1 picked (slot 560,0) and given to both target cells: right at 0,0, wrong at 1,2

@@ -19,7 +19,7 @@ namespace StoryPublish.Tests
 
         public static string Story(string name) => Path.Combine(Root, "tests", "StoryPublish.Tests", "stories", name);
 
-        public static string Run(string storyFolder, string script, string storage = null, string http = null, string gameServer = null)
+        public static string Run(string storyFolder, string script, string storage = null, string http = null)
         {
             var psi = new ProcessStartInfo("dotnet", "\"" + typeof(kha.Launcher).Assembly.Location + "\" \"" + storyFolder + "\"")
             {
@@ -27,7 +27,6 @@ namespace StoryPublish.Tests
             };
             psi.Environment["STORYPUBLISH_STORAGE"] = storage ?? Path.Combine(Path.GetTempPath(), "storypublish-" + Guid.NewGuid().ToString("N"));
             if (http != null) psi.Environment["STORYPUBLISH_HTTP"] = http;
-            if (gameServer != null) psi.Environment["STORYPUBLISH_GAMESERVER"] = gameServer;
             using var p = Process.Start(psi);
             var err = p.StandardError.ReadToEndAsync();
             p.StandardInput.Write(script);

@@ -2,20 +2,85 @@ using haxe.lang;
 
 namespace storyStorage.client
 {
-	// The game server's lobby calls (StoryStorageClient.createGame / waitingForGameStart). The game server is the
-	// stand-in of stubs/gameserver, reached in this process; url names no server.
+	// The game server's lobby calls (StoryStorageClient.createGame / waitingForGameStart): JSON POSTs to the game server
+	// on host url, port 80 (kha.network.Http; the setting STORYPUBLISH_HTTP names another host:port), answered in JSON.
+	// createGame: {error: null, id: this program's seat} or {error: message}; once accepted, this program has the
+	// game's kha.network.Session. waitingForStart: callback(answer) for each poll, one a second, until the answer is
+	// null (the game starts): {error, update: {pings, joined (seat -> name), readyChanged (seats), left (seats)}}.
 	public class MultiplayerApi : HxObject
 	{
-		// callback(response): {error: null} when the game is created, else {error: message}
+		public string url;
+		public Function createCallback, waitingCallback;
+
 		public virtual void createGame(string url, string userName, string gameName, string storyName, string fileHash, int numberOfPlayers, Function callback)
 		{
-			global::gameserver.GameServer.createGame(userName, numberOfPlayers, callback);
+			this.url = url;
+			this.createCallback = callback;
+			object game = new DynamicObject(new int[] { Runtime.hash("userName"), Runtime.hash("gameName"), Runtime.hash("storyName"), Runtime.hash("fileHash"), Runtime.hash("numberOfPlayers") },
+				new object[] { userName, gameName, storyName, fileHash, numberOfPlayers }, new int[0], new double[0]);
+			this.post("createGame", haxe.format.JsonPrinter.print(game, default(Null<Function>), default(Null<Function>)), "createGameResponse");
 		}
 
-		// callback(response), called until the game starts: {error, update: {pings, joined, readyChanged, left}}, then null
+		public virtual void createGameResponse(int error, int status, string body)
+		{
+			object response = this.answer(error, status, body);
+			if (Runtime.getField(response, "error", Runtime.hash("error"), true) == null)
+			{
+				new kha.network.Session(Runtime.toInt(Runtime.getField(response, "id", Runtime.hash("id"), true)));
+			}
+			this.createCallback.__hx_invoke1_o(0.0, response);
+		}
+
 		public virtual void waitingForStart(Function callback)
 		{
-			global::gameserver.GameServer.waitingForStart(callback);
+			this.waitingCallback = callback;
+			this.poll();
+		}
+
+		public virtual void poll()
+		{
+			this.post("waitingForStart", "{}", "waitingForStartResponse");
+		}
+
+		public virtual void waitingForStartResponse(int error, int status, string body)
+		{
+			object response = this.answer(error, status, body);
+			object update = response == null ? null : Runtime.getField(response, "update", Runtime.hash("update"), true);
+			if (update != null)
+			{
+				// JSON has no int keys: the seats of joined come as field names
+				IHxObject joined = (IHxObject) Runtime.getField(update, "joined", Runtime.hash("joined"), true);
+				haxe.root.Array<object> seats = new haxe.root.Array<object>();
+				joined.__hx_getFields(seats);
+				haxe.ds.IntMap<object> map = new haxe.ds.IntMap<object>();
+				for (int i = 0; i < seats.length; i++)
+				{
+					string seat = (string) seats[i];
+					map.set(int.Parse(seat), joined.__hx_getField(seat, Runtime.hash(seat), false, false, false));
+				}
+				Runtime.setField(update, "joined", Runtime.hash("joined"), map);
+			}
+			this.waitingCallback.__hx_invoke1_o(0.0, response);
+			if (response != null && Runtime.getField(response, "error", Runtime.hash("error"), true) == null)
+			{
+				kha.Scheduler.addTimeTask(new Closure(this, "poll", Runtime.hash("poll")), 1, default(Null<double>), default(Null<double>));
+			}
+		}
+
+		public virtual void post(string path, string body, string responseMethod)
+		{
+			kha.network.Http.request(this.url, path, body, 80, false, kha.network.HttpMethod.Post, "application/json", new Closure(this, responseMethod, Runtime.hash(responseMethod)));
+		}
+
+		// the parsed answer, or {error: message} when the server gave none or failed
+		public virtual object answer(int error, int status, string body)
+		{
+			string message = error != 0 ? body : (status != 200 ? "game server answered " + status : null);
+			if (message == null)
+			{
+				return new haxe.format.JsonParser(body).parseRec();
+			}
+			return new DynamicObject(new int[] { Runtime.hash("error") }, new object[] { message }, new int[0], new double[0]);
 		}
 	}
 }

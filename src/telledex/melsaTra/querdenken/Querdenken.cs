@@ -4,8 +4,9 @@ namespace telledex.melsaTra.querdenken
 	// "Target N Value", "Target N Same" true = "gleich" / false = "ungleich") stand in a column at the left; forms
 	// pass one by one through the middle of the lane right of them, "Form 1 Image", "Form 2 Image", ... in turn
 	// (each at its image's size, with its three numbers "Form N Properties", e.g. "1,2,1"), one every "Form
-	// Interval" s, at "Speed" lane widths a second (right to left when "Inverted"), fading out at the lane's end. A form fits when, for every box, its numbered property equals the
-	// box's value ("gleich") or differs from it ("ungleich"); the player marks (and unmarks) forms by clicking them.
+	// Interval" s, at "Speed" lane widths a second (right to left when "Inverted"), fading out at the lane's end.
+	// A form fits when, for every box, its numbered property equals the box's value ("gleich") or differs from it
+	// ("ungleich"); the player marks (and unmarks) forms by clicking them.
 	// Each form leaving the lane counts to "Feedback Overall", a marked one that does not fit to "Feedback Wrong",
 	// an unmarked one that fits to "Feedback Missed"; "Feedback Accuracy" follows. Finishing the game writes
 	// "Adaptation Result".

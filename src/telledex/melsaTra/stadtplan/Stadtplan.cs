@@ -111,7 +111,7 @@ namespace telledex.melsaTra.stadtplan
 					// with rotations a stack holds a shape in the turn with the smallest code
 					for (int k = 0; k < 4 && MissingCard.rotations; k++)
 					{
-						StreetImage turned = copy(street);
+						StreetImage turned = copy(piece.street);
 						for (int t = 0; t < k; t++) turned.rotate();
 						if (code(turned) < code(street)) street = turned;
 					}
@@ -183,6 +183,12 @@ namespace telledex.melsaTra.stadtplan
 			return row < 0 || row >= rows || column < 0 || column >= columns ? null : (Piece)pieces[row * columns + column];
 		}
 
+		// the cell under a point of the screen (null off the map)
+		public virtual Piece cellAt(double x, double y)
+		{
+			return x < _x || y < _y ? null : pieceAt((int)((y - _y) / cell), (int)((x - _x) / cell));
+		}
+
 		// whether the streets of two neighbouring cells meet
 		public virtual bool connected(Piece a, Piece b)
 		{
@@ -193,8 +199,12 @@ namespace telledex.melsaTra.stadtplan
 
 		bool onRotator(MissingCard card, int x, int y)
 		{
+			if (!MissingCard.rotations)
+			{
+				return false;
+			}
 			double a = MissingCard.rotatorImage.get_width();
-			return MissingCard.rotations && inside(x, y, card.x + card.w / 2 - a / 2, card.y + card.h / 2 - a / 2, a, a);
+			return inside(x, y, card.x + card.w / 2 - a / 2, card.y + card.h / 2 - a / 2, a, a);
 		}
 
 		public override void mouseDown(icml.Player player, int x, int y)
@@ -250,11 +260,11 @@ namespace telledex.melsaTra.stadtplan
 						return;
 					}
 				}
-				Piece piece = pieceAt((int)((y - _y) / cell), (int)((x - _x) / cell));
-				if (piece != null && piece.card != null && picked >= 0 && x >= _x && y >= _y)
+				Piece piece = cellAt(x, y);
+				if (piece != null && piece.card != null && picked >= 0)
 				{
 					piece.card.assignedTarget = (Target)targets[picked];
-					if (all(c => c.assignedTarget != null))
+					if (each(p => p.card.assignedTarget != null))
 					{
 						solved();
 					}
@@ -262,7 +272,7 @@ namespace telledex.melsaTra.stadtplan
 			}
 			else if (MissingCard.mode == Mode.Path)
 			{
-				Piece piece = x < _x || y < _y ? null : pieceAt((int)((y - _y) / cell), (int)((x - _x) / cell));
+				Piece piece = cellAt(x, y);
 				Piece last = (Piece)route[route.length - 1];
 				if (piece == null)
 				{
@@ -282,7 +292,7 @@ namespace telledex.melsaTra.stadtplan
 					if (piece.card != null)
 					{
 						piece.card.visit();
-						if (all(c => c.assignedTarget.wasVisited))
+						if (each(p => p.card.assignedTarget.wasVisited))
 						{
 							solved();
 						}
@@ -320,8 +330,7 @@ namespace telledex.melsaTra.stadtplan
 			MissingCard card = held;
 			held = null;
 			card.moving = false;
-			double cx = card.x + card.w / 2, cy = card.y + card.h / 2;
-			Piece piece = cx < _x || cy < _y ? null : pieceAt((int)((cy - _y) / cell), (int)((cx - _x) / cell));
+			Piece piece = cellAt(card.x + card.w / 2, card.y + card.h / 2);
 			if (piece != null && piece.gap && piece.card == null)
 			{
 				card.x = piece.x;
@@ -333,24 +342,20 @@ namespace telledex.melsaTra.stadtplan
 				{
 					card.originalPiece = piece;
 				}
-				if (allGaps(p => p.card != null))
+				if (each(p => p.card != null))
 				{
 					solved();
 				}
 			}
 		}
 
-		bool all(System.Func<MissingCard, bool> test)
-		{
-			return allGaps(p => p.card == null || test(p.card));
-		}
-
-		bool allGaps(System.Func<Piece, bool> test)
+		// whether the test holds for every cell of the task: the gaps in Puzzle, the cells with cards else
+		bool each(System.Func<Piece, bool> test)
 		{
 			for (int i = 0; i < pieces.length; i++)
 			{
 				Piece piece = (Piece)pieces[i];
-				if ((piece.gap || MissingCard.mode != Mode.Puzzle) && !test(piece))
+				if ((MissingCard.mode == Mode.Puzzle ? piece.gap : piece.card != null) && !test(piece))
 				{
 					return false;
 				}
