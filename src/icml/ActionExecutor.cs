@@ -69,7 +69,7 @@ namespace icml
 				
 				global::icml.ActionExecutor.instance.add(((global::icml.ActionSequence) (sequence) ), ((global::icml.Scene) (scene) ), ((global::icml.Player) (triggeringPlayer) ));
 			}
-			else global::kha.network.Session.the().sync(() => addSequenceForExecution_remotely(sequenceId, scene, triggeringPlayerId));
+			else addSequenceForExecution_remotely(sequenceId, scene, triggeringPlayerId);
 			
 		}
 		

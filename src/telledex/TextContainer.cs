@@ -84,7 +84,22 @@ namespace telledex
 				g.set_color(backgroundColor.value);
 				g.fillRect(_x, _y, _width, _height);
 			}
-			wrappedText.render(g, _x + tools.PropertyHelper.getFloat(properties, "Margin Left"), _y + tools.PropertyHelper.getFloat(properties, "Margin Top"), textColor, default(haxe.lang.Null<int>), ScrollType.None, null, null, default(haxe.lang.Null<int>), default(haxe.lang.Null<int>));
+			renderText(g);
+		}
+
+		public virtual void renderText(kha.graphics2.Graphics g)
+		{
+			wrappedText.render(g, textX(), textY(), textColor, default(haxe.lang.Null<int>), ScrollType.None, null, null, default(haxe.lang.Null<int>), default(haxe.lang.Null<int>));
+		}
+
+		public virtual double textX()
+		{
+			return _x + tools.PropertyHelper.getFloat(properties, "Margin Left");
+		}
+
+		public virtual double textY()
+		{
+			return _y + tools.PropertyHelper.getFloat(properties, "Margin Top");
 		}
 	}
 }

@@ -65,16 +65,6 @@ namespace telledex
 			return (int)haxe.lang.Runtime.getField_f(p, "total", 338842564, true);
 		}
 
-		public virtual double textX()
-		{
-			return _x + tools.PropertyHelper.getFloat(properties, "Margin Left");
-		}
-
-		public virtual double textY()
-		{
-			return _y + tools.PropertyHelper.getFloat(properties, "Margin Top");
-		}
-
 		public virtual void setFocus(bool value)
 		{
 			focused = value;
@@ -190,17 +180,8 @@ namespace telledex
 			selectionStart = selectionEnd = null;
 		}
 
-		public override void render(kha.graphics2.Graphics g)
+		public override void renderText(kha.graphics2.Graphics g)
 		{
-			if (!isActive())
-			{
-				return;
-			}
-			if (backgroundColor.hasValue)
-			{
-				g.set_color(backgroundColor.value);
-				g.fillRect(_x, _y, _width, _height);
-			}
 			wrappedText.render(g, textX(), textY(), textColor, default(haxe.lang.Null<int>), ScrollType.None, selectionStart, selectionEnd, new haxe.lang.Null<int>(unchecked((int)0xFFFFFFFF), true), new haxe.lang.Null<int>(unchecked((int)0xFF3399FF), true));
 			if (focused)
 			{

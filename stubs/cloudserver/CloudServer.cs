@@ -1,12 +1,8 @@
 // Stands in for the MelsaTra cloud storage server that tools.MelsaTraCloudStorage calls (buckets of JSON values over HTTP).
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Text.Json.Nodes;
-using System.Threading;
 
 namespace cloudserver
 {
@@ -27,36 +23,20 @@ namespace cloudserver
 
 		public int Start()
 		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint) probe.LocalEndpoint).Port;
-			probe.Stop();
-			listener = new HttpListener();
-			listener.Prefixes.Add("http://127.0.0.1:" + port + "/CloudStorage/");
-			listener.Start();
-			new Thread(Serve) { IsBackground = true }.Start();
+			int port;
+			listener = standins.LocalHttp.Listen("/CloudStorage/", Serve, out port);
 			return port;
 		}
 
 		public void Stop() { listener.Close(); }
 
-		void Serve()
+		string Serve(string path, string body, HttpListenerResponse response)
 		{
-			while (listener.IsListening)
-			{
-				HttpListenerContext c;
-				try { c = listener.GetContext(); }
-				catch (HttpListenerException) { return; }
-				catch (System.ObjectDisposedException) { return; }
-				string[] path = c.Request.Url.AbsolutePath.Split('/').Skip(2).ToArray(); // after "/CloudStorage"
-				JsonObject body = (JsonObject) JsonNode.Parse(new StreamReader(c.Request.InputStream).ReadToEnd());
-				JsonNode answer;
-				lock (this) answer = Answer(path, body);
-				c.Response.StatusCode = answer is JsonObject o && o.ContainsKey("error") ? 404 : 200;
-				byte[] bytes = Encoding.UTF8.GetBytes(answer.ToJsonString());
-				c.Response.OutputStream.Write(bytes, 0, bytes.Length);
-				c.Response.Close();
-			}
+			JsonObject json = (JsonObject) JsonNode.Parse(body);
+			JsonNode answer;
+			lock (this) answer = Answer(path.Split('/').Skip(2).ToArray(), json); // the path after "/CloudStorage"
+			response.StatusCode = answer is JsonObject o && o.ContainsKey("error") ? 404 : 200;
+			return answer.ToJsonString();
 		}
 
 		JsonNode Answer(string[] path, JsonObject body)

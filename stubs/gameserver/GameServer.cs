@@ -1,12 +1,8 @@
 // Stands in for the multiplayer game server that storyStorage.client.MultiplayerApi calls over HTTP.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Text.Json;
-using System.Threading;
 
 namespace gameserver
 {
@@ -31,41 +27,25 @@ namespace gameserver
 
 		public int Start()
 		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint) probe.LocalEndpoint).Port;
-			probe.Stop();
-			listener = new HttpListener();
-			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-			listener.Start();
-			new Thread(Serve) { IsBackground = true }.Start();
+			int port;
+			listener = standins.LocalHttp.Listen("/", Serve, out port);
 			return port;
 		}
 
 		public void Stop() { listener.Close(); }
 
-		void Serve()
+		string Serve(string path, string body, HttpListenerResponse response)
 		{
-			while (listener.IsListening)
+			object answer;
+			response.StatusCode = 200;
+			lock (this)
 			{
-				HttpListenerContext context;
-				try { context = listener.GetContext(); }
-				catch (HttpListenerException) { return; }
-				catch (ObjectDisposedException) { return; }
-				string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-				object answer;
-				context.Response.StatusCode = 200;
-				lock (this)
-				{
-					if (context.Request.Url.AbsolutePath == "/createGame") answer = CreateGame(JsonDocument.Parse(body).RootElement);
-					else if (context.Request.Url.AbsolutePath == "/waitingForStart" && names != null) answer = WaitingForStart();
-					else { answer = new { error = "no such call" }; context.Response.StatusCode = 404; }
-				}
-				byte[] bytes = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(answer));
-				context.Response.ContentType = "application/json";
-				context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-				context.Response.Close();
+				if (path == "/createGame") answer = CreateGame(JsonDocument.Parse(body).RootElement);
+				else if (path == "/waitingForStart" && names != null) answer = WaitingForStart();
+				else { answer = new { error = "no such call" }; response.StatusCode = 404; }
 			}
+			response.ContentType = "application/json";
+			return JsonSerializer.Serialize(answer);
 		}
 
 		object CreateGame(JsonElement game)

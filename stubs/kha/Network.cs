@@ -58,16 +58,13 @@ namespace kha.network
 		static Session current;
 		readonly kha.network.Client me;
 
-		// The session of a game in which this program holds seat `me`; it becomes the().
-		public Session(int me) { this.me = new LocalClient(me); current = this; }
+		// The session of a game of maxPlayers on the game server at address:port; it becomes the(). This program holds
+		// seat 0 (the game-server stand-in seats the program that creates the game there).
+		public Session(int maxPlayers, string address, int port) { this.me = new LocalClient(0); current = this; }
 
 		public static Session the() { return current; }
 
 		public kha.network.Client get_me() { return me; }
-
-		// A call of a Sync class's @:sync method: the game server would run it (its _remotely twin) on every client of
-		// the game. This session sends nothing to the server: the call runs here at once.
-		public void sync(Action call) { call(); }
 
 		// this program's end of the session; it sends to and receives from no other client
 		class LocalClient : haxe.lang.HxObject, kha.network.Client

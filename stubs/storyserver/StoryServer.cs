@@ -1,10 +1,7 @@
 // Stands in for the story-storage server (storyStorage.Api over HTTP) that storyStorage.client.RemoteStoryStorageClient calls.
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace storyserver
 {
@@ -22,14 +19,7 @@ namespace storyserver
 
 		public int Start()
 		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			port = ((IPEndPoint) probe.LocalEndpoint).Port;
-			probe.Stop();
-			listener = new HttpListener();
-			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-			listener.Start();
-			new Thread(Serve) { IsBackground = true }.Start();
+			listener = standins.LocalHttp.Listen("/", Serve, out port);
 			return port;
 		}
 
@@ -43,33 +33,22 @@ namespace storyserver
 			lock (this) users[login] = password;
 		}
 
-		void Serve()
+		string Serve(string path, string body, HttpListenerResponse response)
 		{
-			while (listener.IsListening)
+			try
 			{
-				HttpListenerContext context;
-				try { context = listener.GetContext(); }
-				catch (HttpListenerException) { return; }
-				catch (System.ObjectDisposedException) { return; }
-				string reply;
-				try
-				{
-					haxe.Unserializer u = new haxe.Unserializer(new StreamReader(context.Request.InputStream).ReadToEnd());
-					string method = haxe.lang.Runtime.toString(u.unserialize());
-					haxe.root.Array args = (haxe.root.Array) u.unserialize();
-					haxe.Serializer s = new haxe.Serializer();
-					lock (this) s.serialize(Dispatch(method, args));
-					reply = s.toString();
-					context.Response.StatusCode = 200;
-				}
-				catch (System.Exception e)
-				{
-					reply = e is haxe.lang.HaxeException ? haxe.root.Std.@string(((haxe.lang.HaxeException) e).obj) : e.Message;
-					context.Response.StatusCode = 500;
-				}
-				byte[] bytes = Encoding.UTF8.GetBytes(reply);
-				context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-				context.Response.Close();
+				haxe.Unserializer u = new haxe.Unserializer(body);
+				string method = haxe.lang.Runtime.toString(u.unserialize());
+				haxe.root.Array args = (haxe.root.Array) u.unserialize();
+				haxe.Serializer s = new haxe.Serializer();
+				lock (this) s.serialize(Dispatch(method, args));
+				response.StatusCode = 200;
+				return s.toString();
+			}
+			catch (System.Exception e)
+			{
+				response.StatusCode = 500;
+				return e is haxe.lang.HaxeException ? haxe.root.Std.@string(((haxe.lang.HaxeException) e).obj) : e.Message;
 			}
 		}
 

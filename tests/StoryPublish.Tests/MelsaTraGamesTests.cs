@@ -145,19 +145,5 @@ namespace StoryPublish.Tests
             Assert.Equal("75%", accuracy.GetValue());
             Assert.Equal("-", result.GetValue());
         }
-
-        [Fact]
-        public void ResetGameVariablesStartsTheCountersOver()
-        {
-            telledex.melsaTra.MelsaTraUser.create();
-            var user = telledex.melsaTra.MelsaTraUser.get_the();
-            icml.Variable right = Variable("MtRight", "Integer");
-            var p = Properties("Feedback Right", "MtRight");
-            user.increaseKategoriememoryFeedbackRight(p);
-            user.increaseKategoriememoryFeedbackRight(p);
-            new icml.actions.ResetGameVariables(null, null, new haxe.ds.StringMap<object>()).execute(null, null);
-            user.increaseKategoriememoryFeedbackRight(p);
-            Assert.Equal(1, right.GetValue());
-        }
     }
 }

@@ -46,6 +46,13 @@ namespace StoryPublish.Tests
         }
 
         [Fact]
+        public void ResetGameVariablesStartsTheCountsOver()
+        {
+            // C29: two right answers with Reset (ResetGameVariables) between them count as one
+            Assert.Equal("right1 same", Shown(Run("80", "30", "click 400 250\nclick 40 585\nclick 400 250\n" + Finish + Check)[0]));
+        }
+
+        [Fact]
         public void Level1NichtsPasstIsRightWhenTheWordsCategoryIsNotShown()
         {
             // Obst (Apfel) and Tiere (Hund), one of them shown

@@ -16,7 +16,7 @@ namespace storyStorage.client
 		{
 			this.url = url;
 			this.createCallback = callback;
-			object game = new DynamicObject(new int[] { Runtime.hash("userName"), Runtime.hash("gameName"), Runtime.hash("storyName"), Runtime.hash("fileHash"), Runtime.hash("numberOfPlayers") },
+			object game = new DynamicObject(new int[] { FieldLookup.hash("userName"), FieldLookup.hash("gameName"), FieldLookup.hash("storyName"), FieldLookup.hash("fileHash"), FieldLookup.hash("numberOfPlayers") },
 				new object[] { userName, gameName, storyName, fileHash, numberOfPlayers }, new int[0], new double[0]);
 			this.post("createGame", haxe.format.JsonPrinter.print(game, default(Null<Function>), default(Null<Function>)), "createGameResponse");
 		}
@@ -24,9 +24,9 @@ namespace storyStorage.client
 		public virtual void createGameResponse(int error, int status, string body)
 		{
 			object response = this.answer(error, status, body);
-			if (Runtime.getField(response, "error", Runtime.hash("error"), true) == null)
+			if (Runtime.getField(response, "error", FieldLookup.hash("error"), true) == null)
 			{
-				new kha.network.Session(Runtime.toInt(Runtime.getField(response, "id", Runtime.hash("id"), true)));
+				new kha.network.Session(icml.Icml.instance.numberOfPlayers, this.url, 80);
 			}
 			this.createCallback.__hx_invoke1_o(0.0, response);
 		}
@@ -45,31 +45,31 @@ namespace storyStorage.client
 		public virtual void waitingForStartResponse(int error, int status, string body)
 		{
 			object response = this.answer(error, status, body);
-			object update = response == null ? null : Runtime.getField(response, "update", Runtime.hash("update"), true);
+			object update = response == null ? null : Runtime.getField(response, "update", FieldLookup.hash("update"), true);
 			if (update != null)
 			{
 				// JSON has no int keys: the seats of joined come as field names
-				IHxObject joined = (IHxObject) Runtime.getField(update, "joined", Runtime.hash("joined"), true);
+				IHxObject joined = (IHxObject) Runtime.getField(update, "joined", FieldLookup.hash("joined"), true);
 				haxe.root.Array<object> seats = new haxe.root.Array<object>();
 				joined.__hx_getFields(seats);
 				haxe.ds.IntMap<object> map = new haxe.ds.IntMap<object>();
 				for (int i = 0; i < seats.length; i++)
 				{
 					string seat = (string) seats[i];
-					map.set(int.Parse(seat), joined.__hx_getField(seat, Runtime.hash(seat), false, false, false));
+					map.set(int.Parse(seat), joined.__hx_getField(seat, FieldLookup.hash(seat), false, false, false));
 				}
-				Runtime.setField(update, "joined", Runtime.hash("joined"), map);
+				Runtime.setField(update, "joined", FieldLookup.hash("joined"), map);
 			}
 			this.waitingCallback.__hx_invoke1_o(0.0, response);
-			if (response != null && Runtime.getField(response, "error", Runtime.hash("error"), true) == null)
+			if (response != null && Runtime.getField(response, "error", FieldLookup.hash("error"), true) == null)
 			{
-				kha.Scheduler.addTimeTask(new Closure(this, "poll", Runtime.hash("poll")), 1, default(Null<double>), default(Null<double>));
+				kha.Scheduler.addTimeTask(new Closure(this, "poll", FieldLookup.hash("poll")), 1, default(Null<double>), default(Null<double>));
 			}
 		}
 
 		public virtual void post(string path, string body, string responseMethod)
 		{
-			kha.network.Http.request(this.url, path, body, 80, false, kha.network.HttpMethod.Post, "application/json", new Closure(this, responseMethod, Runtime.hash(responseMethod)));
+			kha.network.Http.request(this.url, path, body, 80, false, kha.network.HttpMethod.Post, "application/json", new Closure(this, responseMethod, FieldLookup.hash(responseMethod)));
 		}
 
 		// the parsed answer, or {error: message} when the server gave none or failed
@@ -80,7 +80,7 @@ namespace storyStorage.client
 			{
 				return new haxe.format.JsonParser(body).parseRec();
 			}
-			return new DynamicObject(new int[] { Runtime.hash("error") }, new object[] { message }, new int[0], new double[0]);
+			return new DynamicObject(new int[] { FieldLookup.hash("error") }, new object[] { message }, new int[0], new double[0]);
 		}
 	}
 }

@@ -157,7 +157,7 @@ namespace telledex.melsaTra.querdenken
 			for (int i = 0; i < forms.length; i++)
 			{
 				Form form = (Form)forms[i];
-				if (x >= form.x && x <= form.x + form.w && y >= form.y && y <= form.y + form.h)
+				if (MelsaTraSpracheLevel1.inside(x, y, form.x, form.y, form.w, form.h))
 				{
 					form.mark();
 					return;

@@ -173,11 +173,6 @@ namespace telledex.melsaTra.stadtplan
 			return (s.left ? 8 : 0) + (s.up ? 4 : 0) + (s.right ? 2 : 0) + (s.down ? 1 : 0);
 		}
 
-		static bool inside(double x, double y, double left, double top, double w, double h)
-		{
-			return x >= left && x <= left + w && y >= top && y <= top + h;
-		}
-
 		public virtual Piece pieceAt(int row, int column)
 		{
 			return row < 0 || row >= rows || column < 0 || column >= columns ? null : (Piece)pieces[row * columns + column];
@@ -204,7 +199,7 @@ namespace telledex.melsaTra.stadtplan
 				return false;
 			}
 			double a = MissingCard.rotatorImage.get_width();
-			return inside(x, y, card.x + card.w / 2 - a / 2, card.y + card.h / 2 - a / 2, a, a);
+			return MelsaTraSpracheLevel1.inside(x, y, card.x + card.w / 2 - a / 2, card.y + card.h / 2 - a / 2, a, a);
 		}
 
 		public override void mouseDown(icml.Player player, int x, int y)
@@ -218,7 +213,7 @@ namespace telledex.melsaTra.stadtplan
 				for (int i = 0; i < pieces.length; i++)
 				{
 					Piece piece = (Piece)pieces[i];
-					if (piece.card != null && inside(x, y, piece.x, piece.y, piece.w, piece.h))
+					if (piece.card != null && MelsaTraSpracheLevel1.inside(x, y, piece.x, piece.y, piece.w, piece.h))
 					{
 						if (onRotator(piece.card, x, y))
 						{
@@ -236,7 +231,7 @@ namespace telledex.melsaTra.stadtplan
 				for (int i = 0; i < stacks.length; i++)
 				{
 					MissingCardStack stack = (MissingCardStack)stacks[i];
-					if (inside(x, y, stack.x, stack.y, stack.w, stack.h))
+					if (MelsaTraSpracheLevel1.inside(x, y, stack.x, stack.y, stack.w, stack.h))
 					{
 						if (onRotator((MissingCard)stack.cards[0], x, y))
 						{
@@ -254,7 +249,7 @@ namespace telledex.melsaTra.stadtplan
 			{
 				for (int i = 0; i < targets.length; i++)
 				{
-					if (inside(x, y, _x + _width - cell, _y + i * cell, cell, cell))
+					if (MelsaTraSpracheLevel1.inside(x, y, _x + _width - cell, _y + i * cell, cell, cell))
 					{
 						picked = i;
 						return;
