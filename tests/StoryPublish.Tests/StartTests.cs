@@ -55,6 +55,9 @@ namespace StoryPublish.Tests
             Assert.DoesNotContain(frame, l => l.StartsWith("text \"not copied\""));
             // ExecuteActionSet runs the stimulus named by Clock's property OnSignal, once
             Assert.Contains(frame, l => l.StartsWith("text \"signalled\""));
+            // combined "or": Copy == 0 or Copy == 7 runs its branch, Copy == 0 or Source == 0 does not
+            Assert.Contains(frame, l => l.StartsWith("text \"either\""));
+            Assert.DoesNotContain(frame, l => l.StartsWith("text \"neither\""));
             // ChangeProperty moves x of Moved from 0.9 to 0.5; DisplayGroup shows both elements tagged "pair"
             Assert.Contains("subimage images/dot.png 0 0 4 4 400 540 40 30", frame);
             Assert.Contains("subimage images/dot.png 0 0 4 4 480 300 40 30", frame);
@@ -69,6 +72,33 @@ namespace StoryPublish.Tests
             Assert.DoesNotContain(frames[0], l => l.Contains(" time\""));
             Assert.Contains(frames[1], l => l.StartsWith("text \"scene time\""));
             Assert.Contains(frames[1], l => l.StartsWith("text \"game time\""));
+        }
+
+        [Fact]
+        public void ClicksAreIgnoredWhileABlockingActionOrATransitionRunsAndThePlayTimerStandsStillInTheFade()
+        {
+            // each click on Go counts, then holds for a 0.5 s sound; the second count fades (3 s) to the child scene Later
+            string[][] frames = Frames(StoryRun.Run(StoryRun.Story("start"),
+                "wait 0.5\nclick 680 90\nclick 680 90\nwait 1.5\nframe\nclick 680 90\nwait 1\nclick 680 90\nwait 4\nframe\nclick 680 90\nwait 1\nframe\n"));
+            // the click during the sound did not count: the scene is drawn without "twice" and without the fade
+            Assert.Contains("subimage images/dot.png 0 0 4 4 640 60 80 60", frames[0]);
+            Assert.DoesNotContain(frames[0], l => l.StartsWith("text \"twice\"") || l.StartsWith("fillrect"));
+            // the click during the fade did not count either; the one after it does
+            Assert.Contains(frames[1], l => l.StartsWith("text \"twice\""));
+            Assert.DoesNotContain(frames[1], l => l.StartsWith("text \"thrice\""));
+            Assert.Contains(frames[2], l => l.StartsWith("text \"thrice\""));
+            // on entering Later the variable PlayTimer is below 4 s (paused in the fade), GameTimer at 5 s or more
+            Assert.Contains(frames[1], l => l.StartsWith("text \"paused\""));
+        }
+
+        [Fact]
+        public void SolveLetsTheSequenceGoOnAndChangeSceneEndsTheProgramWithItsError()
+        {
+            // Solver: Solve (only builds a URL from the environment variables username/questionid), shows "solved",
+            // a 0.5 s sound, then ChangeScene, which throws: the process reports it and ends before the second frame
+            string output = StoryRun.Run(StoryRun.Story("start"), "wait 0.5\nclick 680 210\nwait 0.2\nframe\nwait 1\nframe\n");
+            Assert.Contains(Assert.Single(Frames(output)), l => l.StartsWith("text \"solved\""));
+            Assert.Contains("HaxeException: Not implemented yet", output);
         }
 
         [Fact]
