@@ -22,7 +22,7 @@ namespace haxe.root
             gameTimer = new telledex.HardCodedTimer("GameTimer", default(haxe.lang.Null<double>), default(haxe.lang.Null<bool>), default(haxe.lang.Null<bool>));
             gameTimer.init();
             kha.System.notifyOnRender(new Callback());
-            kha.System.notifyOnShutdown(new haxe.lang.Closure(this, "shutdown", 0));
+            kha.System.notifyOnShutdown(new haxe.lang.Closure(this, "shutdown", 1795947670));
             kha.Scheduler.addTimeTask(new Callback(), 0, new haxe.lang.Null<double>(1 / 60.0, true), default(haxe.lang.Null<double>));
             kha.input.Mouse.get(0).notify(new Callback(0), new Callback(1), new Callback(), null);
             kha.input.Keyboard.get(0).notify(new Callback(), null);
