@@ -236,7 +236,7 @@ namespace icml
 		public virtual   void fixedTransition(string transitionName)
 		{
 			global::icml.Transition transition = this.getTransition(transitionName);
-			if (transition.condition == null || transition.condition.isTrue(this.scene, this)) {
+			if (transition.condition.isTrue(this.scene, this)) {
 				this.fixedTranstionTo(global::icml.Icml.instance.getScene(transition.getToScene()), this.getPlayersAffectedByTransition(transition), transition.getEffect());
 			}
 			

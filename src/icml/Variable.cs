@@ -23,6 +23,7 @@ namespace icml
 		{
 			if (v is string s)
 			{
+				if (type.index == 5) s = s.TrimEnd('\n'); // a list value's trailing newline adds no entry
 				v = s == "" ? null : ConstantValue.stringToValue(s, type);
 			}
 			switch (type.index)

@@ -76,9 +76,7 @@ namespace tools {
 					}
 				}
 			}
-			global::haxe.io.BytesOutput png = new global::haxe.io.BytesOutput();
-			new global::format.png.Writer(png).write(global::format.png.Tools.build32BGRA(image.get_width(), image.get_height(), bytesData, default(global::haxe.lang.Null<int>)));
-			string imageString = global::haxe.crypto.Base64.encode(png.getBytes(), default(global::haxe.lang.Null<bool>));
+			string imageString = (((((global::haxe.lang.Runtime.toString(image.get_width()) + ";") + global::haxe.lang.Runtime.toString(image.get_height())) + ";") + ((string) (global::haxe.crypto.Base64.encode(bytesData, ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) )))) ));
 			global::tools.MelsaTraCloudStorage.put((("bucket/") + ((string) (username) )) + "/create", new global::haxe.lang.DynamicObject(new int[]{5343647, 834174833, 1595738364}, new object[]{key, imageString, (("It's a ") + ((string) (key) )) + " image"}, new int[]{}, new double[]{}), callback);
 		}
 		
@@ -105,9 +103,7 @@ namespace tools {
 					}
 				}
 			}
-			global::haxe.io.BytesOutput png = new global::haxe.io.BytesOutput();
-			new global::format.png.Writer(png).write(global::format.png.Tools.build32BGRA(image.get_width(), image.get_height(), bytesData, default(global::haxe.lang.Null<int>)));
-			string imageString = global::haxe.crypto.Base64.encode(png.getBytes(), default(global::haxe.lang.Null<bool>));
+			string imageString = (((((global::haxe.lang.Runtime.toString(image.get_width()) + ";") + global::haxe.lang.Runtime.toString(image.get_height())) + ";") + ((string) (global::haxe.crypto.Base64.encode(bytesData, ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) )))) ));
 			global::tools.MelsaTraCloudStorage.put((("bucket/") + ((string) (username) )) + "/update", new global::haxe.lang.DynamicObject(new int[]{356482751, 1575652104}, new object[]{new global::haxe.lang.DynamicObject(new int[]{5343647, 834174833}, new object[]{key, imageString}, new int[]{}, new double[]{}), new global::haxe.lang.DynamicObject(new int[]{5343647}, new object[]{key}, new int[]{}, new double[]{})}, new int[]{}, new double[]{}), callback);
 		}
 		

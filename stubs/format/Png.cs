@@ -1,4 +1,4 @@
-// Stands in for the Haxe "format" library: format.png Reader, Writer and Tools (PNG decoding handed on to StbImageSharp, encoding to StbImageWriteSharp).
+// Stands in for the Haxe "format" library: format.png Reader and Tools (PNG decoding handed on to StbImageSharp).
 using System.IO;
 using haxe.lang;
 
@@ -17,36 +17,15 @@ namespace format.png
 			try { while (true) m.WriteByte((byte) i.readByte()); }
 			catch (haxe.io.Eof) { }
 			StbImageSharp.ImageResult r = StbImageSharp.ImageResult.FromMemory(m.ToArray(), StbImageSharp.ColorComponents.RedGreenBlueAlpha);
-			return Tools.build32BGRA(r.Width, r.Height, haxe.io.Bytes.ofData(Tools.swapRedBlue(r.Data)), default(Null<int>));
-		}
-	}
-
-	public class Writer : HxObject
-	{
-		readonly haxe.io.Output o;
-
-		public Writer(haxe.io.Output o) { this.o = o; }
-
-		public void write(haxe.root.List<object> png)
-		{
-			object header = Tools.getHeader(png);
-			MemoryStream m = new MemoryStream();
-			new StbImageWriteSharp.ImageWriter().WritePng(Tools.swapRedBlue(Tools.extract32(png, null, default(Null<bool>)).b), (int) Runtime.getField_f(header, "width", Runtime.hash("width"), true),
-				(int) Runtime.getField_f(header, "height", Runtime.hash("height"), true), StbImageWriteSharp.ColorComponents.RedGreenBlueAlpha, m);
-			o.write(haxe.io.Bytes.ofData(m.ToArray()));
+			haxe.root.List<object> png = new haxe.root.List<object>();
+			png.add(new DynamicObject(new int[0], new object[0], new int[] { Runtime.hash("width"), Runtime.hash("height") }, new double[] { r.Width, r.Height }));
+			png.add(haxe.io.Bytes.ofData(Tools.swapRedBlue(r.Data)));
+			return png;
 		}
 	}
 
 	public static class Tools
 	{
-		public static haxe.root.List<object> build32BGRA(int width, int height, haxe.io.Bytes data, Null<int> level)
-		{
-			haxe.root.List<object> png = new haxe.root.List<object>();
-			png.add(new DynamicObject(new int[0], new object[0], new int[] { Runtime.hash("width"), Runtime.hash("height") }, new double[] { width, height }));
-			png.add(data);
-			return png;
-		}
-
 		public static object getHeader(haxe.root.List<object> png) { return png.h[0]; }
 
 		// The pixels, BGRA (`bytes` and `flipY` are not used by the callers).

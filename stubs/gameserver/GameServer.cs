@@ -21,18 +21,15 @@ namespace gameserver
 		string[] names, reportedNames;
 		bool[] ready, reportedReady;
 		int nextJoining, polls;
-		HttpListener listener;
 
 		public GameServer(params string[] joining) { this.joining = joining; }
 
 		public int Start()
 		{
 			int port;
-			listener = standins.LocalHttp.Listen("/", Serve, out port);
+			standins.LocalHttp.Listen("/", Serve, out port);
 			return port;
 		}
-
-		public void Stop() { listener.Close(); }
 
 		string Serve(string path, string body, HttpListenerResponse response)
 		{

@@ -8,6 +8,10 @@
 //   frame        runs a frame, then prints its draw calls (format: Graphics.cs)
 //   quit         ends, as does the end of the input
 // One frame (1/60 s of the simulated clock) runs after every other command.
+//
+// StoryPublish --serve story LOGIN:PASSWORD... | game PLAYER... | cloud: starts that server stand-in (stubs/storyserver with
+// those users, stubs/gameserver with those joining players, stubs/cloudserver) on 127.0.0.1 at a free port, prints the
+// setting that points a run at it (STORYPUBLISH_HTTP=127.0.0.1:PORT) and serves until its standard input ends.
 using System;
 using System.Globalization;
 
@@ -17,12 +21,33 @@ namespace kha
 	{
 		public static int Main(string[] args)
 		{
+			if (args.Length > 0 && args[0] == "--serve") return serve(args);
 			Assets.root = args.Length > 0 ? args[0] : ".";
 			global::haxe.root.Main.main();
 			string line;
 			while ((line = Console.ReadLine()) != null)
 				if (!command(line)) break;
 			foreach (haxe.lang.Function f in System.shutdownListeners) f.__hx_invoke0_o();
+			return 0;
+		}
+
+		static int serve(string[] args)
+		{
+			string[] names = args.Length > 2 ? args[2..] : new string[0];
+			int port;
+			switch (args.Length > 1 ? args[1] : "")
+			{
+				case "story":
+					storyserver.StoryServer story = new storyserver.StoryServer();
+					foreach (string user in names) story.AddUser(user.Substring(0, user.IndexOf(':')), user.Substring(user.IndexOf(':') + 1));
+					port = story.Start();
+					break;
+				case "game": port = new gameserver.GameServer(names).Start(); break;
+				case "cloud": port = new cloudserver.CloudServer().Start(); break;
+				default: Console.Error.WriteLine("kha: --serve story|game|cloud"); return 1;
+			}
+			Console.WriteLine("STORYPUBLISH_HTTP=127.0.0.1:" + port);
+			while (Console.ReadLine() != null) { }
 			return 0;
 		}
 

@@ -3,8 +3,8 @@ using Xunit;
 
 namespace StoryPublish.Tests
 {
-	// Job E8: tools.MelsaTraCloudStorage against the cloud storage stand-in (stubs/cloudserver); the answers arrive at
-	// the next frame of the in-process Kha stand-in.
+	// Job E8: tools.MelsaTraCloudStorage against the cloud storage stand-in (stubs/cloudserver) started as the README
+	// starts it; the answers arrive at the next frame of the in-process Kha stand-in.
 	public class CloudStorageTests
 	{
 		sealed class Answer : haxe.lang.Function
@@ -45,10 +45,9 @@ namespace StoryPublish.Tests
 		[Fact]
 		public void ValuesAndImagesAreStoredReadUpdatedAndDeleted()
 		{
-			var server = new cloudserver.CloudServer();
-			int port = server.Start();
+			var server = new Served("cloud");
 			string old = Environment.GetEnvironmentVariable("STORYPUBLISH_HTTP");
-			Environment.SetEnvironmentVariable("STORYPUBLISH_HTTP", "127.0.0.1:" + port);
+			Environment.SetEnvironmentVariable("STORYPUBLISH_HTTP", server.Http);
 			try
 			{
 				kha.Image portrait = Picture(255, 0, 0, 255, 0, 64, 255, 128), newPortrait = Picture(1, 2, 3, 255, 9, 8, 7, 0);
@@ -70,7 +69,7 @@ namespace StoryPublish.Tests
 			finally
 			{
 				Environment.SetEnvironmentVariable("STORYPUBLISH_HTTP", old);
-				server.Stop();
+				server.Dispose();
 			}
 		}
 	}

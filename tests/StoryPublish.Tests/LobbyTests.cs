@@ -9,17 +9,9 @@ namespace StoryPublish.Tests
         [Fact]
         public void TwoPlayerStoryShowsTheLobbyWithTheJoiningPlayerThenBothPlayersEnterTheStartScene()
         {
-            var server = new gameserver.GameServer("Bob");
-            int port = server.Start();
             string output;
-            try
-            {
-                output = StoryRun.Run(StoryRun.Story("lobby"), "wait 1.5\nframe\nwait 1\nframe\nwait 2\nframe\n", http: "127.0.0.1:" + port);
-            }
-            finally
-            {
-                server.Stop();
-            }
+            using (var server = new Served("game", "Bob"))
+                output = StoryRun.Run(StoryRun.Story("lobby"), "wait 1.5\nframe\nwait 1\nframe\nwait 2\nframe\n", http: server.Http);
             string[] frames = output.Split("clear color=");
             Assert.Contains("text \"Waiting for players: Lobby\"", frames[1]);
             Assert.Contains("text \"1. Player 1  0 ms\"", frames[1]);

@@ -120,9 +120,9 @@ namespace StoryPublish.Tests
         }
 
         [Fact]
-        public void UserLoginUrlGivesTheLocalClientWhateverItIsUsedFor()
+        public void UserLoginUrlUsedForNothingGivesTheLocalClientInUserLoginMode()
         {
-            storyStorage.client.StoryStorageClient client = storyStorage.client.StoryStorageClient.create("userLogin", 1);
+            storyStorage.client.StoryStorageClient client = storyStorage.client.StoryStorageClient.create("userLogin", 0);
             Assert.IsNotType<storyStorage.client.RemoteStoryStorageClient>(client);
             Assert.Same(storyStorage.client.LoginMode.USER, client.loginMode);
             Assert.IsType<storyStorage.client.RemoteStoryStorageClient>(storyStorage.client.StoryStorageClient.create("http://storage.example/", 1));

@@ -36,4 +36,27 @@ namespace StoryPublish.Tests
             return output + err.Result;
         }
     }
+
+    // A server stand-in started as a user starts it (README: StoryPublish --serve KIND ARGS); Dispose ends its input.
+    public sealed class Served : IDisposable
+    {
+        readonly Process process;
+        public readonly string Http;
+
+        public Served(params string[] args)
+        {
+            var psi = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
+            psi.ArgumentList.Add(typeof(kha.Launcher).Assembly.Location);
+            psi.ArgumentList.Add("--serve");
+            foreach (string arg in args) psi.ArgumentList.Add(arg);
+            process = Process.Start(psi);
+            Http = process.StandardOutput.ReadLine().Replace("STORYPUBLISH_HTTP=", "");
+        }
+
+        public void Dispose()
+        {
+            process.StandardInput.Close();
+            if (!process.WaitForExit(10000)) process.Kill();
+        }
+    }
 }

@@ -133,7 +133,7 @@ namespace icml.actions{
 				
 			}
 			
-			this.biographyCountsVariable.SetValue(( newBiographyCountsVariable.TrimEnd('\n') ));
+			this.biographyCountsVariable.SetValue(( newBiographyCountsVariable ));
 			global::haxe.root.Array<object> biographyDescriptionsList = ( (global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (this.biographyDescriptionsVariable.GetValue()) ))) );
 			global::haxe.root.Array<object> biographyImagesList = ( (global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (this.biographyImagesVariable.GetValue()) ))) );
 			this.descriptionVariable.SetValue(( global::haxe.lang.Runtime.toString(biographyDescriptionsList[rand]) ));

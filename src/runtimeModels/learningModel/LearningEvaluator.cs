@@ -59,7 +59,7 @@ namespace runtimeModels.learningModel
 			int count = 0;
 			{
 				int _g1 = 0;
-				global::haxe.root.Array<object> _g = (scene.learningContext == null ? new haxe.root.Array<object>() : scene.learningContext.getPrerequisiteSkills());
+				global::haxe.root.Array<object> _g = scene.learningContext.getPrerequisiteSkills();
 				while (( _g1 < _g.length ))
 				{
 					global::storyPlayAPI.StoryPlaySkill skill = ((global::storyPlayAPI.StoryPlaySkill) (_g[_g1]) );

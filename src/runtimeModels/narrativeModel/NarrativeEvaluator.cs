@@ -56,7 +56,7 @@ namespace runtimeModels.narrativeModel
 			double score = 0.0;
 			int appropriatenessValuesCounter = 0;
 			int i = 0;
-			haxe.root.Array<object> appropriatenessValues = (scene.narrativeContext == null ? new haxe.root.Array<object>() : scene.narrativeContext.getAppropriateness());
+			haxe.root.Array<object> appropriatenessValues = scene.narrativeContext.getAppropriateness();
 			while (( i < appropriatenessValues.length ))
 			{
 				storyPlayAPI.StoryPlayAttributeValue appropriateness = ((storyPlayAPI.StoryPlayAttributeValue) (appropriatenessValues[i]) );

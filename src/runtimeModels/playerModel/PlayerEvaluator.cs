@@ -56,7 +56,7 @@ namespace runtimeModels.playerModel
 			double score = 0.0;
 			int appropriatenessValuesCounter = 0;
 			int i = 0;
-			haxe.root.Array<object> appropriatenessValues = (scene.playerContext == null ? new haxe.root.Array<object>() : scene.playerContext.getAppropriateness());
+			haxe.root.Array<object> appropriatenessValues = scene.playerContext.getAppropriateness();
 			while (( i < appropriatenessValues.length ))
 			{
 				storyPlayAPI.StoryPlayAttributeValue appropriateness = ((storyPlayAPI.StoryPlayAttributeValue) (appropriatenessValues[i]) );

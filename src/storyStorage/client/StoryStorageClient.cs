@@ -28,7 +28,7 @@ namespace storyStorage.client
 		
 		public static   storyStorage.client.StoryStorageClient create(string url, int usedFor)
 		{
-			if (( ! (string.Equals(url, default(string))) && ! (string.Equals(url, "")) && ! (string.Equals(url, "userLogin")) && ! (( usedFor == 0 )) ))
+			if (( ! (string.Equals(url, default(string))) && ! (string.Equals(url, "")) && ! (( usedFor == 0 )) ))
 			{
 				return new storyStorage.client.RemoteStoryStorageClient(url, usedFor);
 			}
