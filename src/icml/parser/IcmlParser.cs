@@ -601,28 +601,31 @@ public class IcmlParser : global::haxe.lang.HxObject {
 			}
 			
 			value = value.Replace("\\", "/");
-			string ext = value.Substring(value.LastIndexOf('.') + 1).ToLowerInvariant();
-			if (ext == "png" || ext == "jpg" || ext == "jpeg") {
-				global::icml.parser.IcmlParser.addAsset(room, "image", value);
-			}
-			else if (ext == "wav" || ext == "ogg" || ext == "mp3") {
-				global::icml.parser.IcmlParser.addAsset(room, "sound", value);
-			}
-			else if (ext == "mp4" || ext == "webm" || ext == "ogv") {
-				global::icml.parser.IcmlParser.addAsset(room, "video", value);
-			}
-			else {
-				string[] parts = value.Split('#');
-				string family = "Liberation Sans";   // the default font of PropertyHelper.getTextAndFont
-				for (int i = parts.Length - 1; i >= 2; i--) {
-					if (global::haxe.root.Std.parseFloat(parts[i].Replace(",", ".")) > 0 && parts[i - 1] != "") {
-						string style = string.Join("#", parts, i, parts.Length - i).ToLowerInvariant();
-						this.addFont(family = parts[i - 1], 0, style.Contains("#bold"), style.Contains("#italic"), room);
-						break;
-					}
+			string[] lines = value.Split('\n');   // a List value: each of its lines that names a file is a file to load
+			for (int l = 0; l < lines.Length; l++) {
+				string ext = lines[l].Substring(lines[l].LastIndexOf('.') + 1).ToLowerInvariant();
+				if (ext == "png" || ext == "jpg" || ext == "jpeg") {
+					global::icml.parser.IcmlParser.addAsset(room, "image", lines[l]);
 				}
-				if (value.Contains("[b]") || value.Contains("[i]")) {   // the fonts of text markup (tools.TextWrapper)
-					this.addFont(family, 0, true, false, room); this.addFont(family, 0, false, true, room); this.addFont(family, 0, true, true, room);
+				else if (ext == "wav" || ext == "ogg" || ext == "mp3") {
+					global::icml.parser.IcmlParser.addAsset(room, "sound", lines[l]);
+				}
+				else if (ext == "mp4" || ext == "webm" || ext == "ogv") {
+					global::icml.parser.IcmlParser.addAsset(room, "video", lines[l]);
+				}
+				else if (l == lines.Length - 1) {   // fonts: the whole value once
+					string[] parts = value.Split('#');
+					string family = "Liberation Sans";   // the default font of PropertyHelper.getTextAndFont
+					for (int i = parts.Length - 1; i >= 2; i--) {
+						if (global::haxe.root.Std.parseFloat(parts[i].Replace(",", ".")) > 0 && parts[i - 1] != "") {
+							string style = string.Join("#", parts, i, parts.Length - i).ToLowerInvariant();
+							this.addFont(family = parts[i - 1], 0, style.Contains("#bold"), style.Contains("#italic"), room);
+							break;
+						}
+					}
+					if (value.Contains("[b]") || value.Contains("[i]")) {   // the fonts of text markup (tools.TextWrapper)
+						this.addFont(family, 0, true, false, room); this.addFont(family, 0, false, true, room); this.addFont(family, 0, true, true, room);
+					}
 				}
 			}
 		}

@@ -1,6 +1,7 @@
 namespace telledex.melsaTra
 {
-	// A fruit falling fallSpeed px a frame from a tree of the AGet2 game until it passes areaHeight.
+	// A fruit falling fallSpeed px a frame from a tree of the AGet2 game until it leaves the game's box (it starts 0.3
+	// of the game's height areaHeight below the box's top; areaHeight then holds the box's bottom edge).
 	public class Fruit : haxe.lang.HxObject
 	{
 		public double x;
@@ -19,7 +20,7 @@ namespace telledex.melsaTra
 			this.h = h;
 			this.fallSpeed = fallSpeed;
 			this.image = image;
-			this.areaHeight = areaHeight;
+			this.areaHeight = y + 0.7 * areaHeight;
 		}
 
 		// falls one frame; false once it has left the area

@@ -89,7 +89,7 @@ namespace telledex.melsaTra.stadtplan
 					piece.gap = code.Contains("?");
 					if (code.Contains("*"))
 					{
-						piece.target = (Target)targets[int.Parse(code.Substring(code.IndexOf('*') + 1)) - 1];
+						piece.target = (Target)targets[haxe.root.Std.parseInt(code.Substring(code.IndexOf('*') + 1)).value - 1];
 					}
 					pieces.push(piece);
 				}
