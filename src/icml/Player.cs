@@ -369,7 +369,7 @@ namespace icml
 			}
 			
 			this.showOnlySprite = ((global::telledex.StageElement) (sprite) );
-			if (((sprite.owner != default(object)) && (sprite.owner is global::telledex.StageElementContainer))) {
+			if (((asOwner && (sprite.owner != default(object))) && (sprite.owner is global::telledex.StageElementContainer))) {
 				((global::telledex.StageElementContainer) (sprite.owner) ).removeElement(sprite, ((global::icml.Player) (this) ));
 			}
 			

@@ -38,9 +38,12 @@ namespace telledex
 		// shown alone by a VideoPlay that does not wait for it: the player shows the scene again when it has ended
 		public override void update()
 		{
-			if (owner is icml.Player && isFinished())
+			foreach (icml.Player player in haxe.root.StoryPublish.instance.players)
 			{
-				((icml.Player)owner).removeShowOnlySprite(this, null);
+				if (player != null && player.hasShowOnlySprite(this) && isFinished())
+				{
+					player.removeShowOnlySprite(this, null);
+				}
 			}
 		}
 

@@ -201,23 +201,24 @@ namespace StoryPublish.Tests
         [Fact]
         public void VideoPlayShownAloneHoldsTheSequenceUntilItEnds()
         {
-            // videos/clip.mp4 lasts 1.5 s; the scene comes back without it
+            // videos/clip.mp4 lasts 1.5 s; the scene comes back, the video in its box
             List<List<string>> frames = Frames();
             Assert.Equal(new[] { "video videos/clip.mp4 400 0 200 150" }, frames[268].Where(l => !l.StartsWith("opacity")));
             Assert.True(Says(frames[273], "The video is over."));
             Assert.Equal("video videos/backdrop.mp4 0 0 800 600", frames[273][0]);
-            Assert.Null(Box(frames[273], "videos/clip.mp4"));
+            Assert.Equal("400 0 200 150", Box(frames[273], "videos/clip.mp4"));
         }
 
         [Fact]
         public void VideoShownAloneWithoutWaitingGivesTheSceneBackWhenItEnds()
         {
-            // a click on the picture plays videos/short.mp4 (0.5 s) alone, not waiting for it
-            List<List<string>> frames = Frames(Frames330 + "click 760 30\n" + string.Concat(Enumerable.Repeat("frame\n", 40)));
+            // a click on the picture plays videos/short.mp4 (0.5 s) alone, not waiting for it; a second click again
+            string play = "click 760 30\n" + string.Concat(Enumerable.Repeat("frame\n", 40));
+            List<List<string>> frames = Frames(Frames330 + play + play);
             int last = frames.Count - 1;
             Assert.Equal(new[] { "video videos/short.mp4 600 150 200 150" }, frames[last - 30].Where(l => !l.StartsWith("opacity")));
             Assert.True(Says(frames[last], "The video is over."));
-            Assert.Null(Box(frames[last], "videos/short.mp4"));
+            Assert.Equal("600 150 200 150", Box(frames[last], "videos/short.mp4"));
         }
     }
 }
