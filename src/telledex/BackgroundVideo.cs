@@ -23,6 +23,12 @@ namespace telledex
 			video = tools.PropertyHelper.getVideo(properties, "Video");
 		}
 
+		// a missing file (reported by the loader) leaves nothing to play or draw
+		public override bool isActive()
+		{
+			return video != null && base.isActive();
+		}
+
 		public virtual kha.Video getVideo()
 		{
 			return video;

@@ -20,7 +20,10 @@ namespace haxe.root
 
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			map.set(key, __fn_dyn1);
+			if (__fn_dyn1 != null)   // a missing file: not kept, so the getters report it
+			{
+				map.set(key, __fn_dyn1);
+			}
 			list.loadingFilesLeft--;
 			me.checkComplete(list, call);
 			return null;
