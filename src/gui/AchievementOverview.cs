@@ -143,7 +143,7 @@ namespace gui {
 				itemHeight = (int) itemheight;
 				itemSpacing = 10;
 				startItem = 0;
-				maxItemsPerPage = (int)(_height - 100) % itemHeight;
+				maxItemsPerPage = (int)(_height - 100) / itemHeight;
 			}
 			achievement.achievedColor = getAchievedColor();
 			achievement.image = getBackground();
