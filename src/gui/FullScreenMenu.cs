@@ -115,7 +115,7 @@ namespace gui {
 						pageEnd++;
 					}
 					else {
-						if (localHeight + pageDownButton.get_height() > ymax) {
+						if (localHeight + pageDownButton.get_height() > ymax && pageEnd > pageStart + 1) {
 							pageEnd--;
 						}
 						preparedPages.push(new PageRange
@@ -126,6 +126,7 @@ namespace gui {
 						pageStart = pageEnd;
 						if (pageStart < preparedMenuItems.length) {
 							localHeight = extraItemHeight + pageUpButton.get_height() + entrySpacing + ((MenuItem)(preparedMenuItems[pageStart])).get_height() + entrySpacing;
+							pageEnd = pageStart + 1;
 						}
 					}
 				}

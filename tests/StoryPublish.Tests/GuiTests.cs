@@ -71,6 +71,18 @@ namespace StoryPublish.Tests
         }
 
         [Fact]
+        public void OverviewPagesAchievementsAsTallAsAThirdOfTheScreen()
+        {
+            // gui-small (200 px high): each page holds one achievement (52 px of 160), then Page Down (y 119.5..157)
+            string output = StoryRun.Run(StoryRun.Story("gui-small"), Start + "key ESC\nclick 400 80\nframe\nclick 400 138\nframe\n");
+            string[] f = output.Split("clear color=")[1..];
+            Assert.Contains("text \"Ach1\"", f[0]);
+            Assert.DoesNotContain("text \"Ach2\"", f[0]);
+            Assert.Contains("Page Down", f[0]);
+            Assert.Contains("text \"Ach2\"", f[1]);
+        }
+
+        [Fact]
         public void BlockingPopupHoldsTheSequenceUntilOk()
         {
             // the box (200,243.75 400x112.5) dims the scene; its OK is at 381..419 x 323.75..351

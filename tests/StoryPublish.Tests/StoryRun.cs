@@ -31,9 +31,9 @@ namespace StoryPublish.Tests
             var err = p.StandardError.ReadToEndAsync();
             p.StandardInput.Write(script);
             p.StandardInput.Close();
-            string output = p.StandardOutput.ReadToEnd();
-            if (!p.WaitForExit(60000)) { p.Kill(); throw new TimeoutException(output); }
-            return output + err.Result;
+            var output = p.StandardOutput.ReadToEndAsync();
+            if (!p.WaitForExit(60000)) { p.Kill(); throw new TimeoutException(storyFolder); }
+            return output.Result + err.Result;
         }
     }
 
