@@ -51,6 +51,8 @@ namespace gui {
 			unchecked {
 				#line 26 "gui/WrappedText.hx"
 				__temp_me69.maxLineLength = "";
+				__temp_me69.modifiers = new global::haxe.root.Array<object>();
+				__temp_me69._text = "";
 				#line 27 "gui/WrappedText.hx"
 				__temp_me69.scrollable = global::telledex.ScrollType.None;
 				#line 66 "gui/WrappedText.hx"
@@ -1758,7 +1760,7 @@ namespace gui {
 						case 1:
 						{
 							#line 1215 "gui/WrappedText.hx"
-							posX -= ( 0.5 * ( this.width - this._font.stringWidth(currentLine) ) );
+							posX -= ( 0.5 * ( (( this._maxWidth > 0 ) ? this._maxWidth : this.width) - this._font.stringWidth(currentLine) ) );
 							#line 1216 "gui/WrappedText.hx"
 							break;
 						}
@@ -1767,7 +1769,7 @@ namespace gui {
 						case 2:
 						{
 							#line 1217 "gui/WrappedText.hx"
-							posX -= ( this.width - this._font.stringWidth(currentLine) );
+							posX -= ( (( this._maxWidth > 0 ) ? this._maxWidth : this.width) - this._font.stringWidth(currentLine) );
 							#line 1218 "gui/WrappedText.hx"
 							break;
 						}

@@ -188,7 +188,10 @@ namespace telledex
 				// the caret
 				int row = (int)haxe.lang.Runtime.getField_f(caret, "y", 121, true);
 				string line = wrappedText.getTextLine(row);
-				double cx = textX() + font.stringWidth(line.Substring(0, System.Math.Min(line.Length, (int)haxe.lang.Runtime.getField_f(caret, "x", 120, true))));
+				// where the aligned line starts, as in gui.WrappedText.calculateTextPositionFromCoord
+				object horizontal = haxe.lang.Runtime.getField(wrappedText.alignment, "horizontal", 365165796, true);
+				double room = (wrappedText._maxWidth > 0 ? wrappedText._maxWidth : wrappedText.width) - font.stringWidth(line);
+				double cx = textX() + (horizontal == HorizontalAlignment.Center ? 0.5 * room : horizontal == HorizontalAlignment.Right ? room : 0) + font.stringWidth(line.Substring(0, System.Math.Min(line.Length, (int)haxe.lang.Runtime.getField_f(caret, "x", 120, true))));
 				double cy = textY() + row * font.getHeight();
 				g.set_color(textColor);
 				g.drawLine(cx, cy, cx, cy + font.getHeight(), default(haxe.lang.Null<double>));

@@ -68,6 +68,15 @@ namespace StoryPublish.Tests
         }
 
         [Fact]
+        public void AClickInACentredInputPlacesTheCaretOnTheCharacterUnderIt()
+        {
+            // Code (400..560) centres "Ada" at 465; a click at 486 falls after "Ad", where "x" goes in and the caret follows.
+            string[] frame = LastFrame(StoryRun.Run(story, "wait 1\nclick 480 495\ntype Ada\nclick 486 495\ntype x\nframe\n"));
+            Assert.True(Has(frame, "text \"Adxa\" 460 480 "));
+            Assert.True(Has(frame, "line 490 480 490 505 "));
+        }
+
+        [Fact]
         public void TabMovesTheFocusInReadingOrder()
         {
             // The story lists Note, City, Name; reading order is Name, City (same row, right), Note (below).
