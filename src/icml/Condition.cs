@@ -78,12 +78,12 @@ namespace icml {
 							else {
 								if (( ( ( variable.GetType() == global::storyPlayAPI.VariableType.Integer ) || ( variable.GetType() == global::storyPlayAPI.VariableType.Decimal ) ) && ( this.rightValue.GetType() == global::storyPlayAPI.VariableType.String_ ) )) {
 									leftResult = variable.GetValue();
-									global::haxe.lang.Null<int> parsedRight = global::haxe.root.Std.parseInt(global::haxe.lang.Runtime.toString(this.rightValue.GetValue()));
-									rightResult = parsedRight.toDynamic();
+									double parsedRight = global::haxe.root.Std.parseFloat(global::haxe.lang.Runtime.toString(this.rightValue.GetValue()));
+									rightResult = ((object) (parsedRight) );
 								}
 								else {
 									if (( ( variable.GetType() == global::storyPlayAPI.VariableType.String_ ) && ( ( this.rightValue.GetType() == global::storyPlayAPI.VariableType.Integer ) || ( this.rightValue.GetType() == global::storyPlayAPI.VariableType.Decimal ) ) )) {
-										leftResult = global::haxe.root.Std.parseInt(global::haxe.lang.Runtime.toString(variable.GetValue())).toDynamic();
+										leftResult = ((object) (global::haxe.root.Std.parseFloat(global::haxe.lang.Runtime.toString(variable.GetValue()))) );
 										rightResult = this.rightValue.GetValue();
 									}
 									else {

@@ -17,6 +17,7 @@ namespace StoryPublish.Tests
             // Start: Score (Decimal 1.5) += 2, max 3 -> 3.5; the first visit goes Away and back, the second finds Score
             // started over (3.5 again, not 5.5) and Visits (in the parent scene, not left) at 2.
             // Away's transition toKeptFirst is not taken: its condition (Visits == 0) does not hold.
+            // Score is not greater than the text "3.9" either (read as 3.9, not 3).
             string output = StoryRun.Run(StoryRun.Story("core-variables"), "wait 3\n");
             Assert.Contains("enters scene Away.", output);
             Assert.Contains("enters scene StartedOver.", output);
