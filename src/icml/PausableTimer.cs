@@ -82,6 +82,10 @@ public class PausableTimer : global::haxe.lang.HxObject {
 	
 	
 	public virtual   void start() {
+		if (this.getActive()) {
+			return;
+		}
+		
 		if (( this.time >= 0 )) {
 			this.taskid = global::kha.Scheduler.addTimeTask(new global::haxe.lang.Closure(this, "onTimer", 645094950), ((double) (( this.time - this.elapsed )) ), new global::haxe.lang.Null<double>(((double) (0) ), true), default(global::haxe.lang.Null<double>));
 		}
