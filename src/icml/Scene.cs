@@ -535,7 +535,7 @@ namespace icml {
         public virtual telledex.StageElement getSpecificObjectBelowPoint(int x, int y, object type) {
             telledex.StageElement result = null;
             if (parent != ((object)default(Scene))) {
-                result = parent.getObjectBelowPoint(x, y);
+                result = parent.getSpecificObjectBelowPoint(x, y, type);
             }
             {
                 int _g = 0;
