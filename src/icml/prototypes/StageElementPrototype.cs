@@ -466,7 +466,7 @@ namespace icml.prototypes._StageElementPrototype
 				
 				default:
 				{
-					return global::haxe.root.Std.@string(((object) (global::haxe.lang.Runtime.toInt(value)) ));
+					return global::haxe.root.Std.@string(value);
 				}
 				
 			}
@@ -909,10 +909,10 @@ namespace icml.prototypes
 		
 		
 		public static global::icml.prototypes.StoredStageElement unserializeRAW(global::haxe.Unserializer u){
-			string elementName = global::haxe.lang.Runtime.toString(u.unserialize());
+			object elementName = u.unserialize();
 			global::icml.prototypes.StageElementPrototype basePrototype = default(global::icml.prototypes.StageElementPrototype);
-			if (( elementName != default(string) )) {
-				basePrototype = ((global::icml.prototypes.StageElementPrototype) (((global::haxe.lang.Null<object>) (((global::icml.Icml) (global::icml.Icml.instance) ).elementPrototypes.get(elementName)) ).@value) );
+			if (( elementName is string )) {
+				basePrototype = ((global::icml.prototypes.StageElementPrototype) (((global::haxe.lang.Null<object>) (((global::icml.Icml) (global::icml.Icml.instance) ).elementPrototypes.get((string) elementName)) ).@value) );
 			}
 			else {
 				basePrototype = ((global::icml.prototypes.StageElementPrototype) (((object) (elementName) )) );
