@@ -392,13 +392,13 @@ namespace telledex.melsaTra {
             double minRouteFactor = global::haxe.root.Std.parseFloat(((global::icml.Property) (properties.@get("Adaptation Route Down").value) ).getValue());
             double maxRouteFactor = global::haxe.root.Std.parseFloat(((global::icml.Property) (properties.@get("Adaptation Route Up").value) ).getValue());
             string result = "=";
-            if ((((((double) (this.stadtplanFeedbackRightGaps) ) / ((double) (this.stadtplanFeedbackOverallGaps) ))
-             < minRightGaps) || ((1 - (((double) (this.stadtplanFeedbackMinimalRoute) ) / ((double) (this.stadtplanFeedbackTakenRoute) ))
+            if ((((((double) (this.stadtplanFeedbackRightGapsAdaption) ) / ((double) (this.stadtplanFeedbackOverallGapsAdaption) ))
+             < minRightGaps) || ((1 - (((double) (this.stadtplanFeedbackMinimalRouteAdaption) ) / ((double) (this.stadtplanFeedbackTakenRouteAdaption) ))
             ) > minRouteFactor))) {
                 result = "-";
             }
-            else if ((((((double) (this.stadtplanFeedbackRightGaps) ) / ((double) (this.stadtplanFeedbackOverallGaps) ))
-                 > maxRightGaps) && ((1 - (((double) (this.stadtplanFeedbackMinimalRoute) ) / ((double) (this.stadtplanFeedbackTakenRoute) ))
+            else if ((((((double) (this.stadtplanFeedbackRightGapsAdaption) ) / ((double) (this.stadtplanFeedbackOverallGapsAdaption) ))
+                 > maxRightGaps) && ((1 - (((double) (this.stadtplanFeedbackMinimalRouteAdaption) ) / ((double) (this.stadtplanFeedbackTakenRouteAdaption) ))
                 ) < maxRouteFactor))) {
                 result = "+";
             }
