@@ -52,6 +52,7 @@ namespace tools {
 				__temp_me526.x_scalings.push(1.0);
 				__temp_me526.x_sections.push(image.get_width());
 				__temp_me526.y_sections.push(0);
+				__temp_me526.y_scalings.push(0);
 				__temp_me526.y_sections.push(top.@value);
 				__temp_me526.y_sections.push(bottom.@value);
 				__temp_me526.y_scalings.push(1.0);
