@@ -3,7 +3,7 @@ using Xunit;
 
 namespace StoryPublish.Tests
 {
-	// Job E8: tools.MelsaTraCloudStorage against the cloud storage stand-in (stubs/cloudserver) started as the README
+	// tools.MelsaTraCloudStorage against the cloud storage stand-in (stubs/cloudserver) started as the README
 	// starts it; the answers arrive at the next frame of the in-process Kha stand-in.
 	public class CloudStorageTests
 	{

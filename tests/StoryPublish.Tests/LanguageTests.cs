@@ -4,7 +4,7 @@ using Xunit;
 
 namespace StoryPublish.Tests
 {
-    // Multilingual stories (issue 11) on the story "lang": languages English (the untranslated values) and Deutsch;
+    // Multilingual stories on the story "lang": languages English (the untranslated values) and Deutsch;
     // the text Greeting is "Hello" / "Hallo", Name ("Kim") has no translation.
     public class LanguageTests
     {

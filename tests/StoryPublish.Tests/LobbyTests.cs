@@ -2,7 +2,7 @@ using Xunit;
 
 namespace StoryPublish.Tests
 {
-    // The multiplayer lobby (issue 12): a story whose mode is not Singleplayer gathers its players through the game
+    // The multiplayer lobby: a story whose mode is not Singleplayer gathers its players through the game
     // server (the stand-in: the players it is given join one a second, each ready a second later).
     public class LobbyTests
     {

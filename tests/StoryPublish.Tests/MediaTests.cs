@@ -4,7 +4,7 @@ using Xunit;
 
 namespace StoryPublish.Tests
 {
-    // Issue 6 on stories/media: sound and video elements, the character and the dialogue overlay, the actions that
+    // stories/media: sound and video elements, the character and the dialogue overlay, the actions that
     // play them and the animation actions of the start scene's entry sequence (see the comment in its story.icml).
     public class MediaTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace StoryPublish.Tests
 {
-    // The start (issue 4): the sample story as the README starts it, and the actions a story's sequences run.
+    // The start: the sample story as the README starts it, and the actions a story's sequences run.
     public class StartTests
     {
         static string Sample => System.IO.Path.Combine(StoryRun.Root, "story");

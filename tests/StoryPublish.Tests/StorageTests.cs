@@ -6,7 +6,7 @@ using Xunit;
 
 namespace StoryPublish.Tests
 {
-    // Issue 10 on stories/storage (local storage) and stories/storage-remote (the same story on a story-storage
+    // stories/storage (local storage) and stories/storage-remote (the same story on a story-storage
     // server): user accounts, Stored scenes, the event log, UploadStoredData (see the comment in story.icml).
     public class StorageTests
     {
