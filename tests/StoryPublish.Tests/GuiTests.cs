@@ -11,9 +11,9 @@ namespace StoryPublish.Tests
         const string Start = "wait 1\n";
         const string OpenOverview = "key ESC\nclick 400 120\n";   // main menu, its item "Achievements"
 
-        static string[] frames(string script)
+        static string[] frames(string script, string story = "gui")
         {
-            string output = StoryRun.Run(StoryRun.Story("gui"), Start + script);
+            string output = StoryRun.Run(StoryRun.Story(story), Start + script);
             Assert.DoesNotContain("Unhandled exception", output);
             string[] parts = output.Split("clear color=");
             return parts[1..];
@@ -74,8 +74,7 @@ namespace StoryPublish.Tests
         public void OverviewPagesAchievementsAsTallAsAThirdOfTheScreen()
         {
             // gui-small (200 px high): each page holds one achievement (52 px of 160), then Page Down (y 119.5..157)
-            string output = StoryRun.Run(StoryRun.Story("gui-small"), Start + "key ESC\nclick 400 80\nframe\nclick 400 138\nframe\n");
-            string[] f = output.Split("clear color=")[1..];
+            string[] f = frames("key ESC\nclick 400 80\nframe\nclick 400 138\nframe\n", "gui-small");
             Assert.Contains("text \"Ach1\"", f[0]);
             Assert.DoesNotContain("text \"Ach2\"", f[0]);
             Assert.Contains("Page Down", f[0]);
