@@ -43,6 +43,22 @@ namespace StoryPublish.Tests
         }
 
         [Fact]
+        public void EachPlayersLearningModelKeepsItsOwnSkills()
+        {
+            var initial = new runtimeModels.learningModel.LearningModel();
+            initial.parse(haxe.root.Xml.parse("<learningModel><skills>"
+                + "<skill id=\"add\" name=\"Addition\" descShort=\"\" descLong=\"\" propVal=\"0.2\" x=\"0\" y=\"0\"/>"
+                + "<skill id=\"mul\" name=\"Multiplication\" descShort=\"\" descLong=\"\" propVal=\"0.8\" x=\"0\" y=\"1\"/>"
+                + "</skills><skillDependencies><dependency parent=\"add\" child=\"mul\"/></skillDependencies></learningModel>").firstElement());
+            runtimeModels.learningModel.LearningModel first = initial.clone(), second = initial.clone();
+            first.getSkill("add").updatePropVal(1.0);
+            Assert.Equal(0.6, first.getSkill("add").GetValue(), 6);
+            Assert.Equal(0.2, second.getSkill("add").GetValue());
+            Assert.Equal(0.2, initial.getSkill("add").GetValue());
+            Assert.Same(first.getSkill("mul"), first.getSkill("add").GetChildren()[0]);
+        }
+
+        [Fact]
         public void UpdatePlayerModelChangesWhereTheFreeTransitionGoesAndTheNarrativeModelFitsTheScene()
         {
             var (output, text) = run("models-player");

@@ -64,7 +64,7 @@ namespace runtimeModels.learningModel
 				{
 					global::storyPlayAPI.StoryPlaySkill skill = ((global::storyPlayAPI.StoryPlaySkill) (_g[_g1]) );
 					++ _g1;
-					sum += skill.GetValue();
+					sum += player.getLearningModel().getSkill(skill.GetId()).GetValue();
 					++ count;
 				}
 				

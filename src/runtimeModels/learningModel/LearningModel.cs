@@ -42,8 +42,30 @@ namespace runtimeModels.learningModel
 			while (((bool) (global::haxe.lang.Runtime.callField(tmp, "hasNext", 407283053, null)) ))
 			{
 				string skillID = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(tmp, "next", 1224901875, null));
-				global::runtimeModels.learningModel.Skill skillClone = ((global::runtimeModels.learningModel.Skill) (((global::runtimeModels.learningModel.Skill) (this.skills.get(skillID).value) ))) ;
+				global::runtimeModels.learningModel.Skill skill = ((global::runtimeModels.learningModel.Skill) (((global::runtimeModels.learningModel.Skill) (this.skills.get(skillID).value) ))) ;
+				global::runtimeModels.learningModel.Skill skillClone = new global::runtimeModels.learningModel.Skill(skill.id, skill.name, skill.descShort, skill.descLong, skill.propVal, skill.x, skill.y);
+				skillClone.initialPropVal = skill.initialPropVal;
+				skillClone.observers = skill.observers.copy();
 				cloned.skills.set(skillID, ((global::runtimeModels.learningModel.Skill) (skillClone) ));
+			}
+			
+			tmp = new global::haxe.ds._StringMap.StringMapKeyIterator<object>(this.skills);
+			while (((bool) (global::haxe.lang.Runtime.callField(tmp, "hasNext", 407283053, null)) ))
+			{
+				string skillID = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(tmp, "next", 1224901875, null));
+				global::runtimeModels.learningModel.Skill skill = this.getSkill(skillID);
+				int _g1 = 0;
+				while (( _g1 < skill.children.length ))
+				{
+					cloned.getSkill(skillID).addChild(cloned.getSkill(((global::runtimeModels.learningModel.Skill) (skill.children[_g1++]) ).id));
+				}
+				
+				_g1 = 0;
+				while (( _g1 < skill.parents.length ))
+				{
+					cloned.getSkill(skillID).addParent(cloned.getSkill(((global::runtimeModels.learningModel.Skill) (skill.parents[_g1++]) ).id));
+				}
+				
 			}
 			
 			return cloned;
